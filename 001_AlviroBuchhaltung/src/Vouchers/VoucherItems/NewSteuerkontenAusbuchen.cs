@@ -1,0 +1,34 @@
+using Alviro.Common.Interfaces;
+using DataAccess;
+using DataAccess.Buchhaltung.Buchen;
+using DataAccess.Buchhaltung.Buchen.Helpers;
+
+namespace Alviro.Buchhaltung.Vouchers.VoucherItems
+{
+    /// <summary>
+    /// Clears tax accounts by booking the current balance of each loaded account.
+    /// </summary>
+    class NewSteuerkontenAusbuchen : BaseChangableVoucherItem
+    {
+
+        public NewSteuerkontenAusbuchen(IVoucherTypeSchema _voucherTypeSchema)
+        {
+            voucher = new _Voucher { VoucherTypeID = _voucherTypeSchema.ID };
+            voucherTypeSchema = _voucherTypeSchema;
+            SetupIsStampAccountSide();
+            SetupTotalCalculator();
+
+            var bookings = BookingsLoader.LoadBookings(voucherTypeSchema, "Ohne Steuer");
+            IAccountSaldo accountSaldo = new AccountSaldo();
+            foreach (var booking in bookings)
+            {
+                // Each amount is replaced by the account's actual balance before the bookings are
+                // added, so the totals reflect the balances.
+                booking.BookAmount = accountSaldo.GetActualAmount(booking.AccountID);
+            }
+
+            this.AddRangeBookings(bookings);
+        }
+
+    }
+}
