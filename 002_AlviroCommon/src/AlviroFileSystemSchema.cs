@@ -103,7 +103,7 @@ namespace Alviro.Common
         public static string CreateFolderForNewCompany()
         {
             string[] existingCompanies = Directory.GetDirectories(AlviroFileSystemSchema.ApplicationDatabaseDirecroty, "firma*");
-            existingCompanies.OrderByDescending(item => true);
+            existingCompanies = existingCompanies.OrderBy(item => item).ToArray();
             // With exactly one existing folder numbering starts from its number, otherwise from 1.
             // Each name must end in digits after "firma" or int.Parse throws.
             int compNumber = existingCompanies.Length == 1 ? int.Parse(existingCompanies[0].Remove(0, existingCompanies[0].LastIndexOf(@"firma") + 5)) : 1;

@@ -571,7 +571,7 @@ namespace Alviro.Common.Controls.Adresses
             tableLayoutPanel1.Name = "tableLayoutPanel1";
             // customizablePanel1
             customizablePanel1.BackColor = System.Drawing.Color.White;
-            customizablePanel1.BackgroundDrawStyle = CustomizablePanel.FillStyle.Solid;
+            customizablePanel1.BackgroundDrawStyle = FillStyle.Solid;
             customizablePanel1.BorderColor = System.Drawing.Color.FromArgb(((int) (((byte) (189)))), ((int) (((byte) (189)))), ((int) (((byte) (189)))));
             customizablePanel1.BorderHeight = new Padding(1);
             customizablePanel1.Caption = "";

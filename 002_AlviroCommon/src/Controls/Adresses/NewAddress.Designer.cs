@@ -35,7 +35,7 @@ namespace Alviro.Common.Controls.Adresses
         /// </summary>
         private void InitializeComponent()
         {
-            this.dbLayoutPanel1 = new Alviro.Common.Utils.DBLayoutPanel();
+            this.dbLayoutPanel1 = new Alviro.Common.Controls.DBLayoutPanel();
             this.customizablePanel1 = new Alviro.Common.Controls.CustomizablePanel();
             this.btnSave = new System.Windows.Forms.Button();
             this.btnClose = new System.Windows.Forms.Button();

@@ -1,0 +1,7 @@
+namespace Alviro.Common.Controls.HelpForm
+{
+    public interface IHelpTextSource
+    {
+        HelpTopic GetHelpTopicByKey(string key);
+    }
+}

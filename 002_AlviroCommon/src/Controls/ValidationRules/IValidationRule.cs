@@ -1,0 +1,7 @@
+namespace Alviro.Common.Controls.ValidationRules
+{
+    public interface IValidationRule
+    {
+        bool Validate(object o);
+    }
+}

@@ -1,0 +1,8 @@
+namespace Alviro.Core.Licensing
+{
+    public enum LicenseTypes
+    {
+        NoLicense,
+        Demo
+    }
+}

@@ -1,0 +1,35 @@
+using System;
+using System.Windows.Forms;
+
+namespace Alviro.Common.Utils
+{
+    /// <summary>
+    /// Binds a property of each control to the member of the data source that the control's Tag
+    /// (or another property named by tagProperty) names.
+    /// </summary>
+    public static class DataToControlBinder
+    {
+        public static void BindFields(string controlProperty, object dataSource, string tagProperty, params Control[] controls)
+        {
+            Bind(controlProperty, dataSource, tagProperty, null, controls);
+        }
+
+        public static void BindNumberFormattedFields(string controlProperty, object dataSource, string tagProperty, params Control[] controls)
+        {
+            Bind(controlProperty, dataSource, tagProperty, "N2", controls);
+        }
+
+        private static void Bind(string controlProperty, object dataSource, string tagProperty, string format, Control[] controls)
+        {
+            foreach (Control control in controls)
+            {
+                var member = control.GetType().GetProperty(tagProperty).GetValue(control, null) as string;
+                if (string.IsNullOrEmpty(member))
+                    continue;
+                control.DataBindings.Clear();
+                control.DataBindings.Add(new Binding(controlProperty, dataSource, member, format != null,
+                                                     DataSourceUpdateMode.OnPropertyChanged, null, format));
+            }
+        }
+    }
+}
