@@ -28,6 +28,7 @@ namespace InstallVersion
                 if (CompanyDBConnectionManagement.TryOpenConnectionTo(company))
                 {
                     CurrentVersion.CheckAndUpdateFinanzDbStructure();
+                    global.CurrentCompany.Load(ConnectionPool.GetConnection(ConnectionNames.Finanz));
                     CurrentVersion.UpdateAccountGroupName();
                     CurrentVersion.UpdateYearDateFrom();
                     CurrentVersion.UpdateYearDateFromAnfangswerte();

@@ -50,20 +50,14 @@ namespace DevExpress.XtraEditors.Controls
             Enabled = enabled;
             Visible = visible;
             Image = image;
-            Shortcut = shortcut;
-            ToolTip = toolTip;
-            Tag = tag;
         }
 
-        public ButtonPredefines Kind { get; set; }
-        public string Caption { get; set; } = string.Empty;
-        public int Width { get; set; } = -1;
-        public bool Enabled { get; set; } = true;
-        public bool Visible { get; set; } = true;
-        public Image Image { get; set; }
-        public KeyShortcut Shortcut { get; set; }
-        public string ToolTip { get; set; }
-        public object Tag { get; set; }
+        internal ButtonPredefines Kind { get; }
+        internal string Caption { get; } = string.Empty;
+        internal int Width { get; } = -1;
+        internal bool Enabled { get; } = true;
+        internal bool Visible { get; } = true;
+        internal Image Image { get; }
 
         /// <summary>Text shown on the button: its caption, or the sign of its kind.</summary>
         internal string DisplayText

@@ -47,10 +47,9 @@ namespace DevExpress.XtraGrid
 
     public class GridSummaryItem
     {
-        public SummaryItemType SummaryType { get; set; }
-        public string FieldName { get; set; }
-        public string DisplayFormat { get; set; }
-        public object Tag { get; set; }
+        internal SummaryItemType SummaryType { get; set; }
+        internal string FieldName { get; set; }
+        internal string DisplayFormat { get; set; }
 
         /// <summary>Computes the summary over the values and formats it for the footer.</summary>
         internal string GetDisplayText(IList<object> values, GridColumn column)
@@ -73,7 +72,6 @@ namespace DevExpress.XtraGrid
             SummaryType = summaryType;
             FieldName = fieldName;
             DisplayFormat = displayFormat;
-            Tag = tag;
         }
     }
 
@@ -132,6 +130,7 @@ namespace DevExpress.XtraGrid
             get { return dataSource; }
             set
             {
+                mainView?.CloseEditor();
                 if (dataSource is IBindingList) ((IBindingList)dataSource).ListChanged -= OnListChanged;
                 dataSource = value;
                 if (dataSource is IBindingList) ((IBindingList)dataSource).ListChanged += OnListChanged;
@@ -421,8 +420,8 @@ namespace DevExpress.XtraGrid.Columns
             SortOrder = sortOrder;
         }
 
-        public GridColumn Column { get; }
-        public ColumnSortOrder SortOrder { get; }
+        internal GridColumn Column { get; }
+        internal ColumnSortOrder SortOrder { get; }
     }
 
     public class GridColumnSortInfoCollection : Collection<GridColumnSortInfo>

@@ -80,8 +80,7 @@ namespace DevExpress.Utils
 
     public class KeyShortcut
     {
-        public KeyShortcut(Keys key) { Key = key; }
-        public Keys Key { get; }
+        public KeyShortcut(Keys key) { }
     }
 
     public class SuperToolTip { }
@@ -96,8 +95,8 @@ namespace DevExpress.Utils
             Text = text;
         }
 
-        public object Object { get; }
-        public string Text { get; }
+        internal object Object { get; }
+        internal string Text { get; }
     }
 
     public class ToolTipControllerGetActiveObjectInfoEventArgs : EventArgs

@@ -23,7 +23,7 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
 namespace DevExpress.XtraGrid.Views.Base
 {
-    public enum ShowFilterPanelMode { Default, ShowAlways, Never }
+    public enum ShowFilterPanelMode { Default, Never }
 
     public class FocusedRowChangedEventArgs : EventArgs
     {
@@ -155,6 +155,7 @@ namespace DevExpress.XtraGrid.Views.Base
         private bool syncing;
         private GridDataView attachedTable;
         private TextEdit activeEditor;
+        private bool closingEditor;
         private int editorRow;
         private GridColumn editorColumn;
 
@@ -223,6 +224,11 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 pd.SetValue(row, ConvertTo(value, pd.PropertyType));
             }
+            catch (Exception e) when (e is FormatException || e is InvalidCastException || e is OverflowException || e is ArgumentException)
+            {
+                // A text that is no value of the field's type leaves the row as it was.
+                return;
+            }
             finally
             {
                 Posting = false;
@@ -274,12 +280,12 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public bool IsRowSelected(int rowHandle)
         {
-            return attachedTable != null && IsValidRowHandle(rowHandle) && attachedTable.Rows[rowHandle].Selected;
+            return attachedTable != null && rowHandle >= 0 && rowHandle < attachedTable.RowCount && attachedTable.Rows[rowHandle].Selected;
         }
 
         public virtual void SelectRow(int rowHandle)
         {
-            if (attachedTable != null && IsValidRowHandle(rowHandle)) attachedTable.Rows[rowHandle].Selected = true;
+            if (attachedTable != null && rowHandle >= 0 && rowHandle < attachedTable.RowCount) attachedTable.Rows[rowHandle].Selected = true;
         }
 
         public void ClearSelection()
@@ -290,6 +296,7 @@ namespace DevExpress.XtraGrid.Views.Base
         /// <summary>Removes the row from the data source.</summary>
         public void DeleteRow(int rowHandle)
         {
+            CloseEditor();
             object row = GetRow(rowHandle);
             if (row == null) return;
             if (row is System.Data.DataRowView) ((System.Data.DataRowView)row).Delete();
@@ -418,14 +425,23 @@ namespace DevExpress.XtraGrid.Views.Base
         internal void CloseEditor()
         {
             TextEdit editor = activeEditor;
-            if (editor == null || Posting) return;
-            var cancel = new CancelEventArgs();
-            editor.Properties.RaiseValidating(editor, cancel);
-            var args = new BaseContainerValidateEditorEventArgs(editor.EditValue);
-            if (!cancel.Cancel) ValidatingEditor?.Invoke(this, args);
-            // An invalid value is dropped; the cell keeps its former value.
-            if (!cancel.Cancel && args.Valid && !Equals(args.Value, GetRowCellValue(editorRow, editorColumn)))
-                SetRowCellValue(editorRow, editorColumn, args.Value);
+            if (editor == null || Posting || closingEditor) return;
+            // A message box shown by a handler takes the focus away; that Leave must not close twice.
+            closingEditor = true;
+            try
+            {
+                var cancel = new CancelEventArgs();
+                editor.Properties.RaiseValidating(editor, cancel);
+                var args = new BaseContainerValidateEditorEventArgs(editor.EditValue);
+                if (!cancel.Cancel) ValidatingEditor?.Invoke(this, args);
+                // An invalid value is dropped; the cell keeps its former value.
+                if (!cancel.Cancel && args.Valid && !Equals(args.Value, GetRowCellValue(editorRow, editorColumn)))
+                    SetRowCellValue(editorRow, editorColumn, args.Value);
+            }
+            finally
+            {
+                closingEditor = false;
+            }
             HideEditor();
         }
 
@@ -579,7 +595,11 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (!e.Handled && e.KeyCode == Keys.F2) ShowEditor();
             };
             table.KeyUp += (s, e) => RaiseKeyUp(e);
-            table.EnterPressed += (s, e) => RaiseKeyDown(e);
+            table.EnterPressed += (s, e) =>
+            {
+                RaiseKeyDown(e);
+                if (!e.Handled) ShowEditor();
+            };
             table.KeyPress += (s, e) =>
             {
                 // Typing into a cell opens its editor with the typed character.
@@ -660,7 +680,7 @@ namespace DevExpress.XtraGrid.Views.Base
             syncing = true;
             try
             {
-                attachedTable.RowCount = rows.Count;
+                attachedTable.RowCount = attachedTable.ColumnCount == 0 ? 0 : rows.Count;
                 attachedTable.Invalidate();
             }
             finally
@@ -672,18 +692,16 @@ namespace DevExpress.XtraGrid.Views.Base
 
         private void SetFocus(int handle, GridColumn column)
         {
-            if (attachedTable != null && IsValidRowHandle(handle))
+            // An open editor stays open while its cell keeps the focus, e.g. when the rows are read again.
+            if (activeEditor != null && (handle != editorRow || column != editorColumn)) CloseEditor();
+            if (activeEditor == null && attachedTable != null && attachedTable.ColumnCount > 0 && handle >= 0 && handle < attachedTable.RowCount)
             {
                 int colIndex = attachedTable.Columns.Cast<DataGridViewColumn>().Where(c => c.Tag == column).Select(c => c.Index).DefaultIfEmpty(0).First();
                 syncing = true;
                 try
                 {
-                    if (attachedTable.ColumnCount > 0)
-                    {
-                        CloseEditor();
-                        attachedTable.CurrentCell = attachedTable[colIndex, handle];
-                        if (!OptionsSelection.MultiSelect) { attachedTable.ClearSelection(); attachedTable.Rows[handle].Selected = true; }
-                    }
+                    attachedTable.CurrentCell = attachedTable[colIndex, handle];
+                    if (!OptionsSelection.MultiSelect) { attachedTable.ClearSelection(); attachedTable.Rows[handle].Selected = true; }
                 }
                 finally
                 {
@@ -890,8 +908,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public Rectangle CustomizationFormBounds { get; set; }
 
         public event RowCellStyleEventHandler RowCellStyle;
-
-        protected override string ViewName { get { return "GridView"; } }
 
         /// <summary>What lies under the point (in the grid control's coordinates).</summary>
         public GridHitInfo CalcHitInfo(Point point)
