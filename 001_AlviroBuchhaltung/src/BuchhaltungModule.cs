@@ -1,0 +1,44 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using Alviro.Common.Utils;
+using Alviro.Interfaces;
+
+namespace Alviro.Buchhaltung
+{
+    /// <summary>
+    /// The bookkeeping module: its navigation and the screens behind each keyword.
+    /// </summary>
+    public class BuchhaltungModule : IModule
+    {
+        public const string ModuleName = "Finz";
+
+        public BuchhaltungModule(DataAccess.Persistence.IntegrityCenter integrityCenter)
+        {
+        }
+
+        public string ModuleStructureXml
+        {
+            get { return Alviro.Buchhaltung.Properties.Resources.ModuleStructure; }
+        }
+
+        public List<Type> RestrictionList
+        {
+            get { return new List<Type> { typeof(BookingsNumberRestriction) }; }
+        }
+
+        public void Init()
+        {
+        }
+
+        public void OnFormRequest(string keyword)
+        {
+            Control control = null;
+            switch (keyword)
+            {
+            }
+            if (control != null)
+                ContentToHolderLoader.ActivateView(control);
+        }
+    }
+}

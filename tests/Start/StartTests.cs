@@ -1,0 +1,50 @@
+using System.Data;
+using System.IO;
+using System.Linq;
+using Alviro.Common;
+using Alviro.Common.DbConnection;
+using Alviro.Start;
+using DataAccess;
+using DataAccess.Classes;
+using Xunit;
+
+namespace Alviro.Tests.Start
+{
+    public class StartTests
+    {
+        [Fact]
+        public void FirstStartCreatesAndRegistersTheDemoCompanyAndTheNextReopensIt()
+        {
+            ConnectionPool.KillConnection(ConnectionNames.AppData);
+            CompanyDBConnectionManagement.CloseCurrentCompanyDBConnection();
+            File.Delete(AlviroFileSystemSchema.AppdataSdf);
+            string demo = Path.Combine(AlviroFileSystemSchema.ApplicationDatabaseDirecroty, AlviroFileSystemSchema.DemoCompanySdf);
+            File.Delete(demo);
+            try
+            {
+                Assert.True(Program.OpenCurrentCompany());
+
+                foreach (string folder in new[] { AlviroFileSystemSchema.ApplicationDataDirectory, AlviroFileSystemSchema.ApplicationDatabaseDirecroty, AlviroFileSystemSchema.ApplicationLogsDirectory })
+                    Assert.True(Directory.Exists(folder));
+                Assert.True(File.Exists(AlviroFileSystemSchema.AppdataSdf));
+                Assert.True(File.Exists(demo));
+                Assert.Equal(demo, AlviroFileSystemSchema.CurrentCompanySdf);
+                Assert.Equal(ConnectionState.Open, ConnectionPool.GetConnection(ConnectionNames.Finanz).State);
+                Assert.Equal("Demo AG", global.CurrentCompany.CompanyName);
+
+                global.CurrentCompany.CompanyName = null;
+                Assert.True(Program.OpenCurrentCompany());
+
+                var companies = PlainSql.ExecuteOn(AppDataConnection.GetConnection()).Query<global.SingleCompany>("SELECT * FROM companies").ToList();
+                Assert.Single(companies);
+                Assert.Equal(AlviroFileSystemSchema.DemoCompanySdf, companies[0].Path);
+                Assert.Equal("Demo AG", global.CurrentCompany.CompanyName);
+            }
+            finally
+            {
+                CompanyDBConnectionManagement.CloseCurrentCompanyDBConnection();
+                ConnectionPool.KillConnection(ConnectionNames.AppData);
+            }
+        }
+    }
+}
