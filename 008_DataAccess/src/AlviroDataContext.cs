@@ -32,5 +32,9 @@ namespace DataAccess
         public Table<_booking> _bookings { get { return GetTable<_booking>(); } }
 
         public Table<_contactType> _contactTypes { get { return GetTable<_contactType>(); } }
+
+        public Table<_address> _addresses { get { return GetTable<_address>(); } }
+
+        public Table<_contactHistory> _contactHistories { get { return GetTable<_contactHistory>(); } }
     }
 }
