@@ -29,6 +29,7 @@ namespace Alviro.Start
                 if (!OpenCurrentCompany())
                     return;
                 var integrityCenter = new IntegrityCenter();
+                new IoCConfigurator().ConfigureIoC(integrityCenter);
                 List<IModule> modules = CreateModules(integrityCenter);
                 Application.Run(new MainForm(global.CurrentCompany.CompanyName, modules));
             }

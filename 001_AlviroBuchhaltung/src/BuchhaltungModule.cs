@@ -36,6 +36,9 @@ namespace Alviro.Buchhaltung
             Control control = null;
             switch (keyword)
             {
+                case "drucke":
+                    control = new Auswertungen.drucke();
+                    break;
             }
             if (control != null)
                 ContentToHolderLoader.ActivateView(control);

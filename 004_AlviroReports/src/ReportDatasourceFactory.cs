@@ -5,7 +5,7 @@ using System.Linq;
 
 using Microsoft.Reporting.WinForms;
 using DataAccess;
-using DataAccess.@global;
+using static DataAccess.@global;
 using DataAccess.Buchhaltung.Buchen;
 
 

@@ -8,7 +8,7 @@ namespace DataAccess
     /// <summary>
     /// Program-wide state of the data layer: the open company and the rows of AppData's companies.
     /// </summary>
-    public static class global
+    public static partial class global
     {
         /// <summary>
         /// The company whose database is open as "finanz". Load reads it after each open.

@@ -507,7 +507,7 @@ namespace DevExpress.XtraGrid.Views.Base
                     dc.Tag = c;
                     dc.HeaderText = c.Caption;
                     dc.MinimumWidth = Math.Max(2, c.MinWidth);
-                    dc.Width = Math.Max(2, c.Width);
+                    dc.Width = Math.Max(dc.MinimumWidth, c.Width);
                     dc.SortMode = DataGridViewColumnSortMode.Programmatic;
                     dc.DefaultCellStyle.Alignment = ToAlignment(c.AppearanceCell.TextOptions.HAlignment);
                     dc.HeaderCell.Style.Alignment = ToAlignment(c.AppearanceHeader.TextOptions.HAlignment);

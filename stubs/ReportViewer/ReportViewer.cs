@@ -98,13 +98,25 @@ namespace Microsoft.Reporting.WinForms
     public class LocalReport : Report
     {
         private readonly List<ReportParameter> parameters = new List<ReportParameter>();
+        private string reportPath;
 
         public LocalReport()
         {
             DataSources = new ReportDataSourceCollection();
         }
 
-        public string ReportPath { get; set; }
+        /// <summary>
+        /// A new definition drops the parameters set for the previous one.
+        /// </summary>
+        public string ReportPath
+        {
+            get { return reportPath; }
+            set
+            {
+                reportPath = value;
+                parameters.Clear();
+            }
+        }
 
         public string ReportEmbeddedResource { get; set; }
 

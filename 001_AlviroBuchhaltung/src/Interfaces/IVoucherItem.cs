@@ -23,6 +23,7 @@ namespace Alviro.Buchhaltung.Interfaces
         /// </summary>
         bool IsStampAccountOnSoll { get; set;}
         string StampAccountNumber { get; set;}
+        Alviro.Common.Enums.StampCodes StampCode { get; }
         int VoucherID { get; set;}
         int AddressID { get; set;}
         bool IsBooked { get; set;}

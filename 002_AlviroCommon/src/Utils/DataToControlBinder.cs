@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace Alviro.Common.Utils
@@ -27,8 +28,17 @@ namespace Alviro.Common.Utils
                 if (string.IsNullOrEmpty(member))
                     continue;
                 control.DataBindings.Clear();
-                control.DataBindings.Add(new Binding(controlProperty, dataSource, member, format != null,
-                                                     DataSourceUpdateMode.OnPropertyChanged, null, format));
+                // A formatted number is shown only; it is not parsed back into the source.
+                var binding = new Binding(controlProperty, dataSource, member, format != null,
+                                          format != null ? DataSourceUpdateMode.Never : DataSourceUpdateMode.OnPropertyChanged, null, format);
+                control.DataBindings.Add(binding);
+                // Mono's binding neither applies the format nor follows INotifyPropertyChanged.
+                if (format != null)
+                    binding.Format += (s, e) => { if (e.Value is IFormattable) e.Value = ((IFormattable)e.Value).ToString(format, null); };
+                var notifying = dataSource as INotifyPropertyChanged;
+                if (notifying != null)
+                    notifying.PropertyChanged += (s, e) => { if (e.PropertyName == member && !control.IsDisposed) binding.ReadValue(); };
+                binding.ReadValue();
             }
         }
     }

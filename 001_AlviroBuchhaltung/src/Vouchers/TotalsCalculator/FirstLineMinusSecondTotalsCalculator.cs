@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Alviro.Common;
+using Enums = Alviro.Common.Enums;
 using DataAccess.Buchhaltung.Buchen;
 
 namespace Alviro.Buchhaltung.Vouchers.TotalsCalculator

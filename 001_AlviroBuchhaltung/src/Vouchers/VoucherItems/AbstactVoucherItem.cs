@@ -93,6 +93,17 @@ namespace Alviro.Buchhaltung.Vouchers.VoucherItems {
       }
     }
 
+    /// <summary>
+    /// The social insurance (2270) and the tax office (2200) stamps are creditors like 2000.
+    /// </summary>
+    public Alviro.Common.Enums.StampCodes StampCode {
+      get {
+        return StampAccountNumber == "2270" ? Alviro.Common.Enums.StampCodes.Versicherung
+          : StampAccountNumber == "2200" ? Alviro.Common.Enums.StampCodes.Steueramt
+          : Alviro.Common.Enums.StampCodes.None;
+      }
+    }
+
     public string StampAccountNumber {
       get { return _StampAccount; }
       set {

@@ -81,7 +81,7 @@ namespace Alviro.Buchhaltung.Vouchers.VoucherItems
 			
 			// A substring test on "1100 2000", so a stamp account of "1100", "2000" or any
 			// fragment of that text matches.
-			if ("1100 2000".Contains(StampAccountNumber))
+			if (Alviro.Common.Constants.StampAccountConstants.AufRechnungStamps.Split(' ').Contains(StampAccountNumber))
 			{
 				strategy = ObjectFactory.GetNamedInstance<Vouchers.VoucherStoringStrategy.IVoucherStoringStrategy>("AufRechnung");
 			}

@@ -132,7 +132,7 @@ namespace Alviro.Buchhaltung.Vouchers.VoucherItems
         public override void Book()
         {
             //whole account loss controll
-            if (StampAccountConstants.FullLossAccounts.Contains(StampAccountNumber))
+            if (StampAccountConstants.FullLossAccounts.Split(' ').Contains(StampAccountNumber))
             {
                 foreach (IBooking booking in _BookingsList)
                 {
