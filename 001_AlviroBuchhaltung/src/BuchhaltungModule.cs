@@ -36,6 +36,12 @@ namespace Alviro.Buchhaltung
             Control control = null;
             switch (keyword)
             {
+                case "spezial":
+                    // The booking screen scrolls when the window is narrower than it was drawn.
+                    var buchen = new Buchen.spezial();
+                    buchen.AutoScrollMinSize = buchen.Size;
+                    control = buchen;
+                    break;
                 case "drucke":
                     control = new Auswertungen.drucke();
                     break;

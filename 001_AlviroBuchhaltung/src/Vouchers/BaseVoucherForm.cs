@@ -431,12 +431,25 @@ namespace Alviro.Buchhaltung.Vouchers
             }
             #endregion **** CHECKING THE BOOKING RULES
 
+            // The module's licence restriction: under the demo licence the voucher that would make
+            // the 20th booked voucher is refused.
+            if (!new BookingsNumberRestriction().Check(BookedVouchersCount() + 1))
+            {
+                MsgBox.InfoBox("Mit der Demoversion können höchstens 19 Belege gebucht werden. Für weitere Belege ist eine Lizenz nötig.");
+                return false;
+            }
             // The backup runs only after a successful Book. IsBooked is set last, so CanBeBooked
             // turns false and later stamp changes are ignored.
             voucher.As<IChangableVoucher>().Book();
             BackupManager.BackupDataByVoucherAmount();
             voucher.IsBooked = true;
             return true;
+        }
+
+        static int BookedVouchersCount()
+        {
+            return DataAccess.Classes.PlainSql.ExecuteOn(Alviro.Common.DbConnection.ConnectionPool.GetConnection(Alviro.Common.DbConnection.ConnectionNames.Finanz))
+                .Single<int>("SELECT COUNT(*) FROM _vouchers WHERE IsTemplate = @p0", false);
         }
 
         private bool IsBookingsListEmpty()

@@ -82,7 +82,7 @@ namespace Alviro.Controls {
         /// Columns whose name contains "MWST" show one decimal; all other listed columns use the
         /// standard number format. Every name must exist in Columns, or the indexer fails.
         /// </summary>
-        public void SetupDisplayFormat(RepositoryItemTextEdit bookAmountEditor, string[] columnNames) {
+        public void SetupDisplayFormat(RepositoryItemTextEdit bookAmountEditor, params string[] columnNames) {
             foreach (string s in columnNames) {
                 this.Columns[s].DisplayFormat.FormatType = DevExpress.Utils.FormatType.Custom;
                 this.Columns[s].DisplayFormat.Format = FormatProvider.numberFormat2DigitsAfterDot;

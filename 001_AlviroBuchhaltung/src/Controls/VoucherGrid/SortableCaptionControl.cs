@@ -68,7 +68,7 @@ namespace Alviro.Buchhaltung.Controls.VoucherGrid
 
         private void ChangeArrowInControlCaption()
         {
-            if (this.Sorter.GetSortOrder() == Infrastructure.Common.Filtering.SortingOrder.Ascending)
+            if (this.Sorter.GetSortOrder() == SortOrder.ASC)
             {
                 this.Image = Resources.arrow_down;
             }

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 
-using Alviro.Buchhaltung.Common;
 using Alviro.Buchhaltung.Vouchers.BaseVoucherForms;
 
 

@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using Alviro.Buchhaltung.Common;
 using Alviro.Buchhaltung.Vouchers.BaseVoucherForms;
 
 

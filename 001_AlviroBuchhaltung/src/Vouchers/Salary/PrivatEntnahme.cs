@@ -3,7 +3,7 @@ using Alviro.Common;
 
 namespace Alviro.Buchhaltung.Vouchers.Salary
 {
-	public class PrivatEntnahme : BaseVouchers.BaseVoucherFormWithoutDetails
+	public class PrivatEntnahme : BaseVoucherFormWithoutDetails
 	{
 		private const string VoucherTypeName = "PrivatEntnahme";
 
@@ -19,7 +19,7 @@ namespace Alviro.Buchhaltung.Vouchers.Salary
         { 
         }
 
-        public override void ShowVoucher(EntityState.StateVoucherDelegate loadOutgoingVoucherDelegate)
+        public override void ShowVoucher(StateVoucherDelegate loadOutgoingVoucherDelegate)
         {
 			lbCaption.Text = "Privatentnahme / Einlage (= Minusbetrag)";
 			lbTableCaption.Text = "Privatentnahme von";

@@ -113,11 +113,11 @@ namespace Alviro.Buchhaltung.Vouchers.Special
             switch (accountListContainer.Current)
             {
                 case "Alle Konten":
-                    voucherGridControl1.FillGridWithBookings<OhneSteuerBookingWithSaldo>(voucher, AccountListType.allAccounts);
+                    voucherGridControl1.FillGridWithBookings(voucher, AccountListType.allAccounts);
                     break;
                 case "Wichtige Konten":
                     // Refreshing list with Saldo and without taxes
-                    voucherGridControl1.FillGridWithBookings<OhneSteuerBookingWithSaldo>(voucher, AccountListType.popularAccounts);
+                    voucherGridControl1.FillGridWithBookings(voucher, AccountListType.popularAccounts);
                     break;
             }
             voucherGridView1.RefreshData();
@@ -158,7 +158,7 @@ namespace Alviro.Buchhaltung.Vouchers.Special
             {
                 // A new voucher starts with the important accounts list, whatever the list
                 // container currently shows.
-                voucherGridControl1.FillGridWithBookings<OhneSteuerBookingWithSaldo>(voucher, AccountListType.popularAccounts);
+                voucherGridControl1.FillGridWithBookings(voucher, AccountListType.popularAccounts);
             }
 
             // The stamp is changed after the grid is filled, so it applies to the bookings just

@@ -20,7 +20,8 @@ namespace DataAccess.Buchhaltung.Buchen
         public static _Voucher GetVoucherByNumber(string voucherNumber)
         {
             int num;
-            if (!Int32.TryParse(voucherNumber, out num))
+            // F3 looks a payment up as "stamp number", e.g. "1020 07" (BaseVoucherForm.GetVoucherToView).
+            if (!Int32.TryParse((voucherNumber ?? String.Empty).Trim().Split(' ').Last().TrimEnd('W'), out num))
                 return null;
             return Find(q => q.Where(v => v.VoucherNum == num));
         }
@@ -32,7 +33,8 @@ namespace DataAccess.Buchhaltung.Buchen
 
         public static _Voucher GetPrevVoucherByNumber(int voucherNum)
         {
-            return Find(q => q.Where(v => v.VoucherNum < voucherNum && v.VoucherNum > 0).OrderByDescending(v => v.VoucherNum));
+            // A new voucher (number 0) goes back to the last booked one.
+            return Find(q => q.Where(v => (voucherNum <= 0 || v.VoucherNum < voucherNum) && v.VoucherNum > 0).OrderByDescending(v => v.VoucherNum));
         }
 
         /// <summary>
