@@ -7,6 +7,7 @@ using Alviro.Buchhaltung;
 using Alviro.Common;
 using Alviro.Common.DbConnection;
 using Alviro.Common.Utils;
+using Alviro.HilfeCenter;
 using Alviro.Interfaces;
 using DataAccess;
 using DataAccess.BackupManager.DbBackCompatibility;
@@ -68,7 +69,7 @@ namespace Alviro.Start
         /// </summary>
         public static List<IModule> CreateModules(IntegrityCenter integrityCenter)
         {
-            var modules = new List<IModule> { new BuchhaltungModule(integrityCenter) };
+            var modules = new List<IModule> { new BuchhaltungModule(integrityCenter), new HilfeCenterModule(integrityCenter) };
             foreach (IModule module in modules)
                 module.Init();
             return modules;

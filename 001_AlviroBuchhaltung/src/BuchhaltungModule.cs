@@ -45,6 +45,9 @@ namespace Alviro.Buchhaltung
                 case "drucke":
                     control = new Auswertungen.drucke();
                     break;
+                case "statistik":
+                    control = new Auswertungen.statistik();
+                    break;
             }
             if (control != null)
                 ContentToHolderLoader.ActivateView(control);

@@ -455,7 +455,7 @@ namespace DevExpress.XtraGrid.Views.Base
             GridControl.Controls.Remove(editor);
             Posting = false;
             editor.Dispose();
-            attachedTable?.InvalidateRow(editorRow);
+            if (attachedTable != null && editorRow < attachedTable.RowCount) attachedTable.InvalidateRow(editorRow);
             if (attachedTable != null && GridControl.ContainsFocus) attachedTable.Focus();
             HiddenEditor?.Invoke(this, EventArgs.Empty);
         }

@@ -56,6 +56,8 @@ namespace Alviro.Common.Controls
             buttons.Controls.Add(btnClose);
             buttons.Controls.Add(btnSelect);
             CancelButton = btnClose;
+            // The statistics screen shows the list without ShowDialog, where DialogResult closes nothing.
+            btnClose.Click += (s, e) => { if (!Modal) Close(); };
 
             Controls.Add(lvAccounts);
             Controls.Add(buttons);
@@ -72,6 +74,10 @@ namespace Alviro.Common.Controls
                 accounts = dc._accounts.Where(a => a.YearID == yearID).OrderBy(a => a.AccountNum).ToList()
                     .Where(a => IsInGroup(a.AccountNum)).ToList();
             }
+            // Statistics: the accounts of the group of VoucherGroups.xml that _groupType names.
+            if (_isForStatistik)
+                accounts = KontoplanSrv.GetAccountsByGroupStatistik(_groupType);
+            _isForStatistik = _isOnOppositeSide = false;
             foreach (_account account in accounts)
             {
                 var item = new ListViewItem(new[] { account.AccountNum.ToString(), account.AccountName, FormatProvider.DecimalToString(account.ActualSaldo) });

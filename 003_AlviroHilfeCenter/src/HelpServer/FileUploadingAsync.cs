@@ -45,7 +45,8 @@ namespace Alviro.HilfeCenter.HelpServer
         /// </summary>
         public void UploadFileAsync(string uploadfile, string url, string fileFormName = DEFAULT_FILE_VARIABLE_NAME, string contenttype = DEFAULT_CONTENT_TYPE, NameValueCollection querystring = null, CookieContainer cookies = null)
         {
-            var thread = new Thread(() => UploadFileEx(uploadfile, url, fileFormName, contenttype, querystring, cookies));
+            // A failed connection is reported as a failed upload instead of ending the program.
+            var thread = new Thread(() => { try { UploadFileEx(uploadfile, url, fileFormName, contenttype, querystring, cookies); } catch (Exception ex) { UploadCompleted(ServerErrorCodes.FileUploadFailed, ex.ToString()); } });
             thread.Start();
 
             thread.Join();

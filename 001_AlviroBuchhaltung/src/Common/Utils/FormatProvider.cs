@@ -18,6 +18,13 @@ namespace Alviro.Common.Utils
             CurrencyDecimalDigits = 2
         };
 
+        public static readonly IFormatProvider numberFormat4DigitsAfterDot = new NumberFormatInfo
+        {
+            NumberDecimalSeparator = ".",
+            NumberGroupSeparator = "'",
+            NumberDecimalDigits = 4
+        };
+
         /// <summary>
         /// Reads an amount as the user types it ("1'234.50", "1234,5"); throws FormatException on
         /// anything else.
@@ -28,9 +35,14 @@ namespace Alviro.Common.Utils
             return decimal.Parse(plain, NumberStyles.Number, numberFormat2DigitsAfterDot);
         }
 
-        public static string DecimalToString(decimal value)
+        public static string DecimalToString(this decimal value)
         {
             return value.ToString("N2", numberFormat2DigitsAfterDot);
+        }
+
+        public static string DecimalToString4(this decimal value)
+        {
+            return value.ToString("N4", numberFormat4DigitsAfterDot);
         }
     }
 }

@@ -142,7 +142,7 @@ namespace Alviro.HilfeCenter.HelpServer.Services
         public void AskQuestion(string subject, string question, string moduleID, string moduleVersion, bool attachDB, Action<ServerErrorCodes> _onQuestionSaved)
         {
             onQuestionSaved = _onQuestionSaved;
-            AttachDB = attachDB ? AttachmentState.ATTACHED : AttachmentState.NOT_ATTACHED;
+            AttachDB = attachDB ? AttachmentState.ATTACHED : AttachmentState.NO_ATTACH;
             using (qService.InnerChannel.CreateOperationContextScope(settings.DefaulEmail + ":" + settings.DefaultUserIDNum))
             {
                 qService.AskQuestionAsync(settings.UserID, subject, question, moduleID, moduleVersion);
