@@ -60,6 +60,7 @@ namespace Alviro.Start
             }
             if (!CompanyDBConnectionManagement.TryOpenConnectionTo(company.Path))
                 return false;
+            FinanzDbStructure.Check(ConnectionPool.GetConnection(ConnectionNames.Finanz), null);
             global.CurrentCompany.Load(ConnectionPool.GetConnection(ConnectionNames.Finanz));
             return true;
         }

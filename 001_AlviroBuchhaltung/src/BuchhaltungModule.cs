@@ -42,6 +42,9 @@ namespace Alviro.Buchhaltung
                     buchen.AutoScrollMinSize = buchen.Size;
                     control = buchen;
                     break;
+                case "anfangswerte":
+                    control = new Buchen.Anfangswerte();
+                    break;
                 case "drucke":
                     control = new Auswertungen.drucke();
                     break;

@@ -451,12 +451,13 @@ namespace DevExpress.XtraGrid.Views.Base
             TextEdit editor = activeEditor;
             if (editor == null) return;
             activeEditor = null;
+            bool focused = GridControl.ContainsFocus;
             Posting = true;
             GridControl.Controls.Remove(editor);
             Posting = false;
             editor.Dispose();
             if (attachedTable != null && editorRow < attachedTable.RowCount) attachedTable.InvalidateRow(editorRow);
-            if (attachedTable != null && GridControl.ContainsFocus) attachedTable.Focus();
+            if (attachedTable != null && focused) attachedTable.Focus();
             HiddenEditor?.Invoke(this, EventArgs.Empty);
         }
 

@@ -17,7 +17,7 @@ namespace Alviro.Tests.Statistik
     /// (3000, VAT 81.00 on 2200, paid to 1020), cash maintenance of 108.10 (6100, input VAT 8.10 on
     /// 11702) and an open supplier invoice of 1081.00 (4000, input VAT 81.00 on 11701, 2000).
     /// </summary>
-    public class StatistikTests : VoucherCompany
+    public class StatistikTests : VoucherCompany, IDisposable
     {
         private readonly Form host = new Form();
         private readonly statistik screen = new statistik { Dock = DockStyle.Fill };

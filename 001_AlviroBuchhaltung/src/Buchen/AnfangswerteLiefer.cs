@@ -23,7 +23,7 @@ namespace Alviro.Buchhaltung.Buchen
     {
 
         private ItemsIteratorAnfangswerte bruttoContainer;
-        private List<DataAccess.Buchhaltung.Buchen.InitialVoucherItem> vouchersList;
+        private List<InitialVoucherItem> vouchersList;
 
         DevExpress.XtraEditors.TextEdit edit;
 
@@ -61,7 +61,7 @@ namespace Alviro.Buchhaltung.Buchen
             switch (_key)
             {
                 case Keys.F9:
-                    // Under the Abrechnung tax type no container is built, so F9 does nothing
+                    // Without tax (KEINE) no container is built, so F9 does nothing
                     // there.
                     if (bruttoContainer != null)
                     {
@@ -81,7 +81,7 @@ namespace Alviro.Buchhaltung.Buchen
 
         private void ChangeMWST()
         {
-            DataAccess.Buchhaltung.Buchen.InitialVoucherItem si = gvLiefenranten.GetFocusedRow() as DataAccess.Buchhaltung.Buchen.InitialVoucherItem;
+            InitialVoucherItem si = gvLiefenranten.GetFocusedRow() as InitialVoucherItem;
             if (si != null)
             {
                 // A VatCodeValueID of 0 means the line has no VAT value yet, so there is nothing
@@ -137,9 +137,9 @@ namespace Alviro.Buchhaltung.Buchen
         {
             InitializeComponent();
             SetKeyBoardListener();
-            // The entry modes are only offered when the tax type is not Abrechnung. A Saldosatz
+            // The entry modes are only offered when the tax type is not KEINE (no tax). A Saldosatz
             // company gets no Netto, so F9 cycles Brutto, Ohne Steuer, Brutto.
-            if (global.CurrentCompany.TaxType != TAX_TYPE.Abrechnung)
+            if (global.CurrentCompany.TaxType != TAX_TYPE.KEINE)
             {
                 // The first callback also recalculates the amount and the totals.
                 // BruttoConteinerMovedTo only sets the type and the VAT fields.
@@ -170,7 +170,7 @@ namespace Alviro.Buchhaltung.Buchen
             // The designer sets lblBrutto.Tag to "Current".
             DataToControlBinder.BindFields("Text", bruttoContainer, "Tag", lblBrutto);
 
-            vouchersList = new List<DataAccess.Buchhaltung.Buchen.InitialVoucherItem>();
+            vouchersList = new List<InitialVoucherItem>();
 
 
             FormatFields();
@@ -196,7 +196,7 @@ namespace Alviro.Buchhaltung.Buchen
 
         private void ChangeBruttoNettoOhneSteuer()
         {
-            DataAccess.Buchhaltung.Buchen.InitialVoucherItem v = gvLiefenranten.GetFocusedRow() as DataAccess.Buchhaltung.Buchen.InitialVoucherItem;
+            InitialVoucherItem v = gvLiefenranten.GetFocusedRow() as InitialVoucherItem;
             if (v != null)
             {
                 v.BruttoType = bruttoContainer.Current;
@@ -210,7 +210,7 @@ namespace Alviro.Buchhaltung.Buchen
 
         private void BruttoConteinerMovedTo()
         {
-            DataAccess.Buchhaltung.Buchen.InitialVoucherItem v = gvLiefenranten.GetFocusedRow() as DataAccess.Buchhaltung.Buchen.InitialVoucherItem;
+            InitialVoucherItem v = gvLiefenranten.GetFocusedRow() as InitialVoucherItem;
             if (v != null)
             {
                 v.BruttoType = bruttoContainer.Current;
@@ -218,9 +218,9 @@ namespace Alviro.Buchhaltung.Buchen
             }
         }
 
-        private void CheckMWSTVisibility(string bookingType, ref DataAccess.Buchhaltung.Buchen.InitialVoucherItem voucher)
+        private void CheckMWSTVisibility(string bookingType, ref InitialVoucherItem voucher)
         {
-            if (global.CurrentCompany.TaxType != TAX_TYPE.Abrechnung)
+            if (global.CurrentCompany.TaxType != TAX_TYPE.KEINE)
             {
                 switch (bookingType)
                 {
@@ -266,7 +266,7 @@ namespace Alviro.Buchhaltung.Buchen
             }
             else
             {
-                // Under Abrechnung a line never carries VAT, whatever bookingType is.
+                // Without tax (KEINE) a line never carries VAT, whatever bookingType is.
                 voucher.IsWithMWST = false;
             }
         }
@@ -305,7 +305,7 @@ namespace Alviro.Buchhaltung.Buchen
                 // The row keeps both the address ID and its display string. The cell only shows
                 // the string.
                 string selectedRow = adressPopUp.CurrentAddress.GetSimpleFormatedAddressString();
-                DataAccess.Buchhaltung.Buchen.InitialVoucherItem row = gvLiefenranten.GetFocusedRow() as DataAccess.Buchhaltung.Buchen.InitialVoucherItem;
+                InitialVoucherItem row = gvLiefenranten.GetFocusedRow() as InitialVoucherItem;
 
                 row.AddressID = adressPopUp.CurrentAddress.AddressID;
                 row.Address = selectedRow;
@@ -325,7 +325,7 @@ namespace Alviro.Buchhaltung.Buchen
         /// <param name="e"></param>
         private void repositoryDate_DateTimeChanged(object sender, EventArgs e)
         {
-            DataAccess.Buchhaltung.Buchen.InitialVoucherItem r = gvLiefenranten.GetFocusedRow() as DataAccess.Buchhaltung.Buchen.InitialVoucherItem;
+            InitialVoucherItem r = gvLiefenranten.GetFocusedRow() as InitialVoucherItem;
             // The editor text is parsed with the current culture.
             r.VoucherDate = DateTime.Parse(((DevExpress.XtraEditors.DateEdit)sender).Text);
             gvLiefenranten.RefreshData();
@@ -359,7 +359,7 @@ namespace Alviro.Buchhaltung.Buchen
             {
                 // The whole list is booked, then cleared. The totals are set to zero directly
                 // because no lines remain.
-                Alviro.Buchhaltung.Buchen.AnfangswerteBook.Book(vouchersList);
+                AnfangswerteBook.Book(vouchersList);
                 vouchersList.Clear();
                 gvLiefenranten.RefreshData();
                 gridLieferanten.RefreshDataSource();
@@ -375,7 +375,7 @@ namespace Alviro.Buchhaltung.Buchen
         /// </summary>
         public void NewLine()
         {
-            DataAccess.Buchhaltung.Buchen.InitialVoucherItem voucher = new DataAccess.Buchhaltung.Buchen.InitialVoucherItem(new DataAccess._Voucher(), false, startVoucherNum, out startVoucherNum);
+            InitialVoucherItem voucher = new InitialVoucherItem(new DataAccess._Voucher(), false, startVoucherNum, out startVoucherNum);
             voucher.VoucherTypeID = 8;
 
             vouchersList.Add(voucher);
@@ -400,7 +400,7 @@ namespace Alviro.Buchhaltung.Buchen
         /// </summary>
         public void DeleteLine()
         {
-            DataAccess.Buchhaltung.Buchen.InitialVoucherItem row = gvLiefenranten.GetFocusedRow() as DataAccess.Buchhaltung.Buchen.InitialVoucherItem;
+            InitialVoucherItem row = gvLiefenranten.GetFocusedRow() as InitialVoucherItem;
             vouchersList.Remove(row);
             // After a removal all remaining rows are renumbered, so the numbers stay consecutive.
             RecalculateVouchersNums();
@@ -423,7 +423,7 @@ namespace Alviro.Buchhaltung.Buchen
                     return false;
                 }
 
-                Alviro.Buchhaltung.Buchen.AnfangswerteBook.BookKreditkarte(vouchersList, AnfangswerteKreditkarte._kontraAccountID, false);
+                AnfangswerteBook.BookKreditkarte(vouchersList, AnfangswerteKreditkarte._kontraAccountID, false);
                 vouchersList.Clear();
                 gvLiefenranten.RefreshData();
                 gridLieferanten.RefreshDataSource();
@@ -453,7 +453,7 @@ namespace Alviro.Buchhaltung.Buchen
             for (int i = 0; i < counter; i++)
             {
                 object row = gvLiefenranten.GetRow(i);
-                DataAccess.Buchhaltung.Buchen.InitialVoucherItem r = row as DataAccess.Buchhaltung.Buchen.InitialVoucherItem;
+                InitialVoucherItem r = row as InitialVoucherItem;
 
 
 
@@ -511,7 +511,7 @@ namespace Alviro.Buchhaltung.Buchen
         private void ChangeValueAmount()
         {
             //zeile
-            DataAccess.Buchhaltung.Buchen.InitialVoucherItem row = gvLiefenranten.GetFocusedRow() as DataAccess.Buchhaltung.Buchen.InitialVoucherItem;
+            InitialVoucherItem row = gvLiefenranten.GetFocusedRow() as InitialVoucherItem;
             if (row != null)
             {
                 if (bruttoContainer != null)
@@ -556,7 +556,7 @@ namespace Alviro.Buchhaltung.Buchen
             // difference.
             decimal vouchersTotalAmouint = 0;
             decimal vouchersTotalMWST = 0;
-            foreach (DataAccess.Buchhaltung.Buchen.InitialVoucherItem v in vouchersList)
+            foreach (InitialVoucherItem v in vouchersList)
             {
                 vouchersTotalAmouint += v.BookAmount;
                 vouchersTotalMWST += v.TotalMWST;
@@ -583,7 +583,7 @@ namespace Alviro.Buchhaltung.Buchen
             // An empty text leaves the row's previous amount unchanged.
             if (((DevExpress.XtraEditors.TextEdit)(sender)).Text != string.Empty)
             {
-                DataAccess.Buchhaltung.Buchen.InitialVoucherItem row = gvLiefenranten.GetFocusedRow() as DataAccess.Buchhaltung.Buchen.InitialVoucherItem;
+                InitialVoucherItem row = gvLiefenranten.GetFocusedRow() as InitialVoucherItem;
                 // The amount is stored with up to 4 decimals, rounded half away from zero, so
                 // 12.34565 becomes 12.3457. The cell still displays 2 decimals.
                 row.TotalAmount = Math.Round(decimal.Parse(((DevExpress.XtraEditors.TextEdit)(sender)).Text, Alviro.Common.Utils.FormatProvider.numberFormat4DigitsAfterDot), 4, MidpointRounding.AwayFromZero);

@@ -129,7 +129,7 @@ namespace Alviro.Buchhaltung.Controls.VoucherGrid
                 // reuses it and takes the caption's width.
                 labelsContainer.ColumnStyles[0].SizeType = SizeType.Absolute;
 
-                labelsContainer.ColumnStyles[0].Width = caption.Width;
+                labelsContainer.ColumnStyles[0].Width = caption.PreferredWidth;
 
             }
 
@@ -137,7 +137,7 @@ namespace Alviro.Buchhaltung.Controls.VoucherGrid
 
             {
 
-                labelsContainer.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, caption.Width));
+                labelsContainer.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, caption.PreferredWidth));
 
             }
 

@@ -19,10 +19,25 @@ namespace Alviro.Buchhaltung.Vouchers.Classes
 				// in VoucherItemProvider.
 				switch (voucherTypeName)
 				{
+					case "UmsatzVerkauf": result = new Incoming.UmsatzVerkauf(item); break;
+					case "VerkaufAnlagen": result = new Incoming.VerkaufAnlagen(item); break;
+					case "Umsatzsteuer": result = new Special.Umsatzsteuer(item); break;
+					case "KreditkartenKunden": result = new Special.KreditkartenKunden(item); break;
+					case "KreditkartenFirma": result = new Special.KreditkartenFirma(item); break;
 					case "Abschreibungen": result = new Special.Abschreibungen(item); break;
+					case "Lohn": result = new Salary.Lohn(item); break;
+					case "Export": result = new Incoming.Export(item); break;
 					case "Geldtransfer": result = new Special.Geldtransfer(item); break;
+					case "Zinsertrag": result = new Incoming.Zinsertrag(item); break;
 					case "ZinsenGebuhren": result = new Special.ZinsenGebuhren(item); break;
+					case "ZahlungsEingang": result = new Incoming.ZahlungsEingang(item); break;
+					case "VorschussAnMitarbeite": result = new Salary.VorschussAnMitarbeite(item); break;
+					case "Arbeitgeberanteile": result = new Salary.Arbeitgeberanteile(item); break;
+					case "WirZahlen": result = new Outgoing.WirZahlen(item); break;
+					case "ImportWaren": result = new Outgoing.ImportWaren(item); break;
+					case "ImportDienste": result = new Outgoing.ImportDienste(item); break;
 					case "UbrigerAufwand": result = new Special.UbrigerAufwand(item); break;
+					case "GutschriftLieferant": result = new Incoming.GutschriftLieferant(item); break;
 					case "Unterhalt": result = new Outgoing.Unterhalt(item); break;			
 					case "SteuerkontenAusbuchen": result = new Special.SteuerkontenAusbuchen(item); break;
 					case "PrivatEntnahme": result = new Salary.PrivatEntnahme(item); break;
@@ -33,26 +48,8 @@ namespace Alviro.Buchhaltung.Vouchers.Classes
 					case "GutschriftKunde": result = new Outgoing.GutschriftKunde(item); break;
 					case "WarenEinkauf": result = new Outgoing.WarenEinkauf(item); break;
 					case "Buro": result = new Outgoing.Buro(item); break;
-					// The forms below come in Step 8; until then the default case shows a NullVoucherForm for them.
-#if STEP8_VOUCHER_FORMS
-					case "UmsatzVerkauf": result = new Incoming.UmsatzVerkauf(item); break;
-					case "VerkaufAnlagen": result = new Incoming.VerkaufAnlagen(item); break;
-					case "Umsatzsteuer": result = new Special.Umsatzsteuer(item); break;
-					case "KreditkartenKunden": result = new Special.KreditkartenKunden(item); break;
-					case "KreditkartenFirma": result = new Special.KreditkartenFirma(item); break;
-					case "Lohn": result = new Salary.Lohn(item); break;
-					case "Export": result = new Incoming.Export(item); break;
-					case "Zinsertrag": result = new Incoming.Zinsertrag(item); break;
-					case "ZahlungsEingang": result = new Incoming.ZahlungsEingang(item); break;
-					case "VorschussAnMitarbeite": result = new Salary.VorschussAnMitarbeite(item); break;
-					case "Arbeitgeberanteile": result = new Salary.Arbeitgeberanteile(item); break;
-					case "WirZahlen": result = new Outgoing.WirZahlen(item); break;
-					case "ImportWaren": result = new Outgoing.ImportWaren(item); break;
-					case "ImportDienste": result = new Outgoing.ImportDienste(item); break;
-					case "GutschriftLieferant": result = new Incoming.GutschriftLieferant(item); break;
 					case "Sozialversicherung": result = new Salary.Sozialversicherung(item); break;
 					case "Eigenverbrauch": result = new Salary.Eigenverbrauch(item); break;
-#endif
 
 						
 						

@@ -98,6 +98,8 @@ namespace DataAccess.BackupManager.DbBackCompatibility
                 foreach (XElement v in seed.Elements("vatCode"))
                 {
                     XElement rates = seed.Elements("rates").Single(r => (String)r.Attribute("name") == (String)v.Attribute("rates"));
+                    if (v.Attribute("refers") != null)
+                        codes[(int)v.Attribute("code")].ReferringCodeID = codes[(int)v.Attribute("refers")].VatCodeID;
                     dc._vatCodeValues.InsertAllOnSubmit(rates.Elements("value").Select(r =>
                         new _vatCodeValue
                         {

@@ -1,0 +1,29 @@
+// Namespaces the opening values screens import without using a type of them (Step 12).
+
+namespace Alviro.Buchhaltung.Utils
+{
+    internal static class UtilsNamespace
+    {
+    }
+}
+
+namespace Alviro.Base
+{
+    internal static class BaseNamespace
+    {
+    }
+}
+
+namespace Alviro.Reports.Financial.Kontoplan
+{
+    internal static class KontoplanNamespace
+    {
+    }
+}
+
+namespace Alviro.Common.Reports
+{
+    internal static class AnfangswerteReportsNamespace
+    {
+    }
+}
