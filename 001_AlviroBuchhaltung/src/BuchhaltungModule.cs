@@ -45,6 +45,15 @@ namespace Alviro.Buchhaltung
                 case "anfangswerte":
                     control = new Buchen.Anfangswerte();
                     break;
+                case "journal":
+                    control = new Auswertungen.journal();
+                    break;
+                case "mwst":
+                    control = new Auswertungen.MWST();
+                    break;
+                case "jahresabschluss":
+                    control = new Buchhaltung.Jahresabschluss.Jahresabschluss();
+                    break;
                 case "drucke":
                     control = new Auswertungen.drucke();
                     break;

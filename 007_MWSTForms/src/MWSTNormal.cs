@@ -192,7 +192,7 @@ namespace MWSTForms
             // including an unknown one, turns it off.
             switch (licenseType.ToString())
             {
-                case "Demolizenz":
+                case "Demo":
                     listR.Add(new ReportParameter("ShowDemo", Boolean.TrueString));
                     break;
                 default:

@@ -235,7 +235,7 @@ namespace MWSTForms
             // including NoLicense, gives false.
             switch (lizenz.ToString())
             {
-                case "Demolizenz":
+                case "Demo":
                     {
                         _params.Add(new ReportParameter("ShowDemo", bool.TrueString));
                         break;

@@ -431,7 +431,7 @@ namespace Alviro.Buchhaltung.Auswertungen
         /// </summary>
         private void gbPrintSettings_EnabledChanged(object sender, EventArgs e)
         {
-            if (!gbPrintSettings.Enabled)
+            if (!gbPrintSettings.Enabled && gbPrintSettings.Parent.Enabled)
                 rdbProvisorish.Checked = true;
         }
 

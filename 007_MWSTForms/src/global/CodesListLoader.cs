@@ -66,7 +66,7 @@ namespace MWSTForms.global
 
         private static string GetZifferKey(string ziffer, string xmlFileName)
         {
-            return xmlFileName + "_" + ziffer;
+            return xmlFileName + File.GetLastWriteTimeUtc(Path.Combine(Path.Combine(AlviroFileSystemSchema.ApplicationRoot, "MWSTForms"), xmlFileName)).Ticks + "_" + ziffer;
         }
     }
 }

@@ -33,7 +33,7 @@ namespace Alviro.Buchhaltung.Buchhaltung.Jahresabschluss
             Int32 voucherNr = 1;
             Int32 voucherID = 1;
             string voucherText = "Verbuchung Jahreserfolg";
-            int yearID = 30;
+            int yearID = activeYear.YearID;
             // Dated one second before YearTo so the booking falls inside the active year.
             _Voucher newVoucher = new _Voucher(voucherNr, voucherID, voucherText, Convert.ToByte(yearID), activeYear.YearTo.AddSeconds(-1), profitFromAccount, profitToAccount)
             {

@@ -15,7 +15,8 @@ namespace Alviro.Common.Utils
             NumberDecimalDigits = 2,
             CurrencyDecimalSeparator = ".",
             CurrencyGroupSeparator = "'",
-            CurrencyDecimalDigits = 2
+            CurrencyDecimalDigits = 2,
+            CurrencySymbol = ""
         };
 
         public static readonly IFormatProvider numberFormat4DigitsAfterDot = new NumberFormatInfo

@@ -41,7 +41,7 @@ namespace  Alviro.Common.Controls.HelpForm {
 
         private void ShowPopup() {
             Point position = new Point();
-            GetCursorPos(ref position);
+            position = Cursor.Position;
             // A popup the user has closed is disposed and must be replaced.
             if (helpPopup == null || helpPopup.IsDisposed)
             {
