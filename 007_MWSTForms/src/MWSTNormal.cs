@@ -188,7 +188,7 @@ namespace MWSTForms
                 licenseType = licenseManager.GetLicenseForModule("Finz");
             }
             List<ReportParameter> listR = new List<ReportParameter>();
-            // Only the "Demolizenz" license turns on the demo marker; any other license type,
+            // Only the "Demo" license turns on the demo marker; any other license type,
             // including an unknown one, turns it off.
             switch (licenseType.ToString())
             {

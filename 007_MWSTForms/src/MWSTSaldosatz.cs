@@ -231,7 +231,7 @@ namespace MWSTForms
             List<ReportParameter> _params = new List<ReportParameter>();
 
 
-            // Only the license name "Demolizenz" turns on the demo mark. Every other license,
+            // Only the license name "Demo" turns on the demo mark. Every other license,
             // including NoLicense, gives false.
             switch (lizenz.ToString())
             {

@@ -13,7 +13,7 @@ namespace MWSTForms.global
     {
         /// <summary>
         /// The cache is shared by all callers and lives for the whole process. Keys have the form
-        /// "&lt;xmlFileName&gt;_&lt;ziffer&gt;".
+        /// "&lt;xmlFileName&gt;&lt;last write time&gt;_&lt;ziffer&gt;", so a saved file is read again.
         /// </summary>
         private static readonly Dictionary<string, List<int>> CodeListCache = new Dictionary<string, List<int>>(); 
 

@@ -79,8 +79,7 @@ namespace Alviro.Buchhaltung.Vouchers.VoucherItems
 		{
 			Vouchers.VoucherStoringStrategy.IVoucherStoringStrategy strategy;
 			
-			// A substring test on "1100 2000", so a stamp account of "1100", "2000" or any
-			// fragment of that text matches.
+			// The open-invoice stamps 1100 and 2000 (AufRechnungStamps) book on account.
 			if (Alviro.Common.Constants.StampAccountConstants.AufRechnungStamps.Split(' ').Contains(StampAccountNumber))
 			{
 				strategy = ObjectFactory.GetNamedInstance<Vouchers.VoucherStoringStrategy.IVoucherStoringStrategy>("AufRechnung");
