@@ -1,3 +1,5 @@
+// Plain stand-ins: fernwartung (the remote-maintenance host program), donation and alviropedia (web pages)
+// are not rebuilt; each view says what it would open.
 using System.Windows.Forms;
 
 namespace Alviro.HilfeCenter.Controls
