@@ -183,7 +183,7 @@ namespace MWSTForms
         public List<ReportParameter> GetReportParameters()
         {
             var licenseType = new Alviro.Core.Licensing.LicenseTypes();
-            using (var licenseManager = new Alviro.Core.Licensing.LicenseManager(LicenseStorage.GetStorage()))
+            using (var licenseManager = new Alviro.Core.Licensing.LicenseManager(Alviro.Core.Licensing.LicenseStorage.GetStorage()))
             {
                 licenseType = licenseManager.GetLicenseForModule("Finz");
             }

@@ -223,7 +223,7 @@ namespace MWSTForms
             LicenseTypes lizenz = LicenseTypes.NoLicense;
             // The license manager is disposed right after reading, and only the license value is
             // kept.
-            using (LicenseManager lm = new LicenseManager(DataAccess.LicenseStorage.GetStorage()))
+            using (LicenseManager lm = new LicenseManager(LicenseStorage.GetStorage()))
             {
                 lizenz = lm.GetLicenseForModule("Finz");
             }

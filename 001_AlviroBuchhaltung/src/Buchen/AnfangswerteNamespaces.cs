@@ -20,10 +20,3 @@ namespace Alviro.Reports.Financial.Kontoplan
     {
     }
 }
-
-namespace Alviro.Common.Reports
-{
-    internal static class AnfangswerteReportsNamespace
-    {
-    }
-}

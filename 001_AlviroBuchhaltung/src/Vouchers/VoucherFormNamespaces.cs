@@ -21,13 +21,6 @@ namespace Alviro.Buchhaltung.Business
     }
 }
 
-namespace Alviro.Buchhaltung.Vouchers.Incoming
-{
-    internal static class IncomingNamespace
-    {
-    }
-}
-
 namespace DataAccess.Buchhaltung.Konten
 {
     internal static class KontenNamespace

@@ -20,19 +20,3 @@ namespace ch.alviro.common
     {
     }
 }
-
-namespace DataAccess
-{
-    /// <summary>
-    /// The licence store as the forms name it (DataAccess.LicenseStorage): the program's store of
-    /// Alviro.Core.Licensing. Internal to the plug-in, so that code importing both namespaces
-    /// elsewhere keeps one LicenseStorage.
-    /// </summary>
-    internal static class LicenseStorage
-    {
-        public static Alviro.Core.Licensing.LicenseStorage GetStorage()
-        {
-            return Alviro.Core.Licensing.LicenseStorage.GetStorage();
-        }
-    }
-}
