@@ -151,21 +151,12 @@ namespace Alviro.Buchhaltung.Buchen
                 return;
             }
             // The module's licence restriction, as on the booking screen.
-            if (!new BookingsNumberRestriction().Check(BookedVouchersCount() + 1))
-            {
-                MsgBox.InfoBox("Mit der Demoversion können höchstens 19 Belege gebucht werden. Für weitere Belege ist eine Lizenz nötig.");
+            if (!Vouchers.BaseVoucherForm.IsAllowedByRestriction())
                 return;
-            }
             FreeBookingManager.Book(voucher, SelectedVatCode());
             DataAccess.Backup.BackupManager.BackupDataByVoucherAmount();
             SelectStartVoucher(VouchersStorage.GetVoucherByID(voucher.VoucherID));
             MsgBox.InfoBox(String.Format("Der Beleg {0} wurde gebucht.", voucher.VoucherNum));
-        }
-
-        static int BookedVouchersCount()
-        {
-            return DataAccess.Classes.PlainSql.ExecuteOn(Alviro.Common.DbConnection.ConnectionPool.GetConnection(Alviro.Common.DbConnection.ConnectionNames.Finanz))
-                .Single<int>("SELECT COUNT(*) FROM _vouchers WHERE IsTemplate = @p0", false);
         }
 
         private void btnNeu_Click(object sender, EventArgs e)

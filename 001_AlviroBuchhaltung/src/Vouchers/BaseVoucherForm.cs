@@ -431,13 +431,8 @@ namespace Alviro.Buchhaltung.Vouchers
             }
             #endregion **** CHECKING THE BOOKING RULES
 
-            // The module's licence restriction: under the demo licence the voucher that would make
-            // the 20th booked voucher is refused.
-            if (!new BookingsNumberRestriction().Check(BookedVouchersCount() + 1))
-            {
-                MsgBox.InfoBox("Mit der Demoversion können höchstens 19 Belege gebucht werden. Für weitere Belege ist eine Lizenz nötig.");
+            if (!IsAllowedByRestriction())
                 return false;
-            }
             // The backup runs only after a successful Book. IsBooked is set last, so CanBeBooked
             // turns false and later stamp changes are ignored.
             voucher.As<IChangableVoucher>().Book();
@@ -446,10 +441,18 @@ namespace Alviro.Buchhaltung.Vouchers
             return true;
         }
 
-        static int BookedVouchersCount()
+        /// <summary>
+        /// The module's licence restriction: under the demo licence the voucher that would make the
+        /// 20th booked voucher is refused with a message.
+        /// </summary>
+        internal static bool IsAllowedByRestriction()
         {
-            return DataAccess.Classes.PlainSql.ExecuteOn(Alviro.Common.DbConnection.ConnectionPool.GetConnection(Alviro.Common.DbConnection.ConnectionNames.Finanz))
+            int booked = DataAccess.Classes.PlainSql.ExecuteOn(Alviro.Common.DbConnection.ConnectionPool.GetConnection(Alviro.Common.DbConnection.ConnectionNames.Finanz))
                 .Single<int>("SELECT COUNT(*) FROM _vouchers WHERE IsTemplate = @p0", false);
+            if (new BookingsNumberRestriction().Check(booked + 1))
+                return true;
+            MsgBox.InfoBox("Mit der Demoversion können höchstens 19 Belege gebucht werden. Für weitere Belege ist eine Lizenz nötig.");
+            return false;
         }
 
         private bool IsBookingsListEmpty()
