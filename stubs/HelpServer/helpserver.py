@@ -11,7 +11,7 @@ A small local server on 127.0.0.1 that answers what the help centre's clients se
 Tickets and users are stored in <data>/tickets.json and <data>/users.json.
 SOAP as Mono's WCF client sends it (RPC, parts as elements in order) and reads it (return element in the
 service namespace, array items named after their type). Arguments are taken by position, as the callers pass
-them (see gaps D 3a/3b): the contracts' parameter names do not match the callers' values.
+them: the contracts' parameter names do not match the values the callers put in them.
 
 Usage: python3 helpserver.py [--port N] [--config helpcenterconfig.xml] [--data DIR]
 The port comes from --port, else from the HelpCenterServer address in the program's helpcenterconfig.xml.

@@ -6,7 +6,7 @@ using Xunit;
 namespace Alviro.Tests.Payments
 {
     /// <summary>
-    /// The payment branches Step 5's tests leave out: paying suppliers under the received VAT
+    /// The payment branches the booking tests leave out: paying suppliers under the received VAT
     /// method (in part, then the rest as a loss) and a customer paying more than his invoice.
     /// </summary>
     public class PaymentBranchesTests : VoucherCompany

@@ -14,7 +14,7 @@ using Xunit;
 namespace Alviro.Tests.Payments
 {
     /// <summary>
-    /// The voucher forms of Step 8 on the booking screen: the plain entry forms book their lines,
+    /// The voucher forms on the booking screen: the plain entry forms book their lines,
     /// the payment forms list the open invoices, pay them in full, in part, with Skonto or as a
     /// loss, and refuse a payment mixed with Skonto or dated before its invoice.
     /// </summary>

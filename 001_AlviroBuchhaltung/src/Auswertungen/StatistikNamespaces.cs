@@ -1,4 +1,4 @@
-// Namespaces the statistics screen imports without using a type of them (Step 11).
+// Namespaces the statistics screen imports without using a type of them.
 
 namespace alviro.erfolgsrechnung
 {

@@ -1,4 +1,4 @@
-// Namespaces the opening values screens import without using a type of them (Step 12).
+// Namespaces the opening values screens import without using a type of them.
 
 namespace Alviro.Buchhaltung.Utils
 {

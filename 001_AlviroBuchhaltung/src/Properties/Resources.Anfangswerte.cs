@@ -1,5 +1,5 @@
 namespace Alviro.Buchhaltung.Properties {
-    // The resources of the opening values screen (Step 12): the background of its button panel and
+    // The resources of the opening values screen: the background of its button panel and
     // the image of "Buchen Kreditkarte"; the left panel background (also the journal's).
     internal partial class Resources {
 

@@ -1,5 +1,5 @@
 namespace Alviro.Buchhaltung.Properties {
-    // The resources of the year-end closing screen (Step 13): the background of its panel.
+    // The resources of the year-end closing screen: the background of its panel.
     internal partial class Resources {
 
         internal static System.Drawing.Bitmap fbTop {

@@ -1,5 +1,5 @@
 namespace Alviro.Buchhaltung.Properties {
-    // The resources of the journal (Step 9): the images of its admin panel.
+    // The resources of the journal: the images of its admin panel.
     internal partial class Resources {
 
         internal static System.Drawing.Bitmap geldtransfer1 {

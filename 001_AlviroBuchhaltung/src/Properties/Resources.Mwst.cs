@@ -1,5 +1,5 @@
 namespace Alviro.Buchhaltung.Properties {
-    // The resources of the VAT return screen (Step 10): the images of its frame and buttons.
+    // The resources of the VAT return screen: the images of its frame and buttons.
     internal partial class Resources {
 
         internal static System.Drawing.Bitmap mwstTopRight {

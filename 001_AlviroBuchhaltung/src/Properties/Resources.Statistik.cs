@@ -1,5 +1,5 @@
 namespace Alviro.Buchhaltung.Properties {
-    // The resources of the statistics screen (Step 11): the backgrounds of its panels.
+    // The resources of the statistics screen: the backgrounds of its panels.
     internal partial class Resources {
 
         internal static System.Drawing.Bitmap statistikBG {

@@ -1,5 +1,5 @@
 namespace Alviro.Buchhaltung.Properties {
-    // The resources of the booking screen (Step 6): the voucher-type catalogue and the images of
+    // The resources of the booking screen: the voucher-type catalogue and the images of
     // the booking screen, its voucher forms and stamps.
     internal partial class Resources {
 

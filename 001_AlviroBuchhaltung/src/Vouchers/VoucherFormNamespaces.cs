@@ -1,4 +1,4 @@
-// Namespaces the voucher forms import without using a type of them (Step 6).
+// Namespaces the voucher forms import without using a type of them.
 
 namespace Alviro.Common.Controls.Events
 {

@@ -3,7 +3,7 @@ using DevExpress.XtraGrid.Views.Grid;
 namespace Alviro.Common.ExtensionMethods
 {
     /// <summary>
-    /// The conversions of the voucher forms (Step 6).
+    /// The conversions of the voucher forms.
     /// </summary>
     public static partial class ExtensionMethods
     {

@@ -35,7 +35,7 @@ namespace MWSTForms.global
                     var key = GetZifferKey(ziffer.ToString(CultureInfo.InvariantCulture), xmlFileName);
 
                     // A cache miss loads the whole file and caches every Ziffer in it at once, so
-                    // later lookups for the same file never touch the disk.
+                    // later lookups for the same file only read its last write time.
                     if (!CodeListCache.TryGetValue(key, out returnList))
                     {
                         var xmlFilePath = Path.Combine(Path.Combine(AlviroFileSystemSchema.ApplicationRoot, "MWSTForms"), xmlFileName);

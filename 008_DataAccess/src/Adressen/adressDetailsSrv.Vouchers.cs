@@ -5,7 +5,7 @@ namespace DataAccess
     public static partial class adressDetailsSrv
     {
         /// <summary>
-        /// The address with the ID, or null (the open items sorted by customer, Step 6).
+        /// The address with the ID, or null (the open items sorted by customer).
         /// </summary>
         public static _address GetAdressByID(int addressID)
         {

@@ -5,7 +5,7 @@ namespace DataAccess
     public partial class _Voucher
     {
         /// <summary>
-        /// A new voucher is dated today (the entry forms bind their date picker to it, Step 6); a
+        /// A new voucher is dated today (the entry forms bind their date picker to it); a
         /// voucher read from the table gets its stored date.
         /// </summary>
         public _Voucher()
