@@ -43,11 +43,13 @@ namespace Alviro.Start
 
         /// <summary>
         /// Brings AppData up to its schema and opens the first registered company; with none
-        /// registered, the demo company is created and registered first.
+        /// registered, the demo company is created and registered first. False when AppData or
+        /// the company can't be opened.
         /// </summary>
         public static bool OpenCurrentCompany()
         {
-            AppDataStructure.Check();
+            if (!AppDataStructure.Check())
+                return false;
             var sql = PlainSql.ExecuteOn(AppDataConnection.GetConnection());
             global.SingleCompany company = sql.Query<global.SingleCompany>("SELECT * FROM companies").FirstOrDefault();
             if (company == null)

@@ -39,11 +39,18 @@ namespace Alviro.Tests.Start
                 Assert.Single(companies);
                 Assert.Equal(AlviroFileSystemSchema.DemoCompanySdf, companies[0].Path);
                 Assert.Equal("Demo AG", global.CurrentCompany.CompanyName);
+
+                // A damaged AppData stops the start after the pool's message.
+                CompanyDBConnectionManagement.CloseCurrentCompanyDBConnection();
+                ConnectionPool.KillConnection(ConnectionNames.AppData);
+                File.WriteAllBytes(AlviroFileSystemSchema.AppdataSdf, Enumerable.Repeat((byte)7, 4096).ToArray());
+                Assert.False(Program.OpenCurrentCompany());
             }
             finally
             {
                 CompanyDBConnectionManagement.CloseCurrentCompanyDBConnection();
                 ConnectionPool.KillConnection(ConnectionNames.AppData);
+                File.Delete(AlviroFileSystemSchema.AppdataSdf);
             }
         }
     }

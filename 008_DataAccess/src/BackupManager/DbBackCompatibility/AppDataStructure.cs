@@ -13,13 +13,16 @@ namespace DataAccess.BackupManager.DbBackCompatibility
     {
         /// <summary>
         /// Creates AppData if the file is missing, then its missing tables, columns and the
-        /// module row.
+        /// module row. False when the file can't be opened.
         /// </summary>
-        public static void Check()
+        public static bool Check()
         {
             if (!File.Exists(AlviroFileSystemSchema.AppdataSdf))
                 DbStructure.CreateFile(AlviroFileSystemSchema.AppdataSdf);
-            DbStructure.Check(AppDataConnection.GetConnection(), DbStructure.LoadXml("AppData.xml"), null);
+            var connection = AppDataConnection.GetConnection();
+            if (connection != null)
+                DbStructure.Check(connection, DbStructure.LoadXml("AppData.xml"), null);
+            return connection != null;
         }
     }
 }
