@@ -1,8 +1,8 @@
 using System;
 using System.Drawing;
+using System.Drawing.Imaging;
 using System.Drawing.Printing;
 using System.IO;
-using System.Text;
 using Microsoft.Reporting.WinForms;
 
 namespace Alviro.Reports
@@ -27,7 +27,7 @@ namespace Alviro.Reports
 
             if (printerSettings != null)
             {
-                Print(Encoding.UTF8.GetString(report.Render("Image")).Split(new[] { Environment.NewLine }, StringSplitOptions.None), printerSettings);
+                Print(report.Render("Image"), printerSettings);
             }
             if (exportToPDF)
             {
@@ -35,20 +35,24 @@ namespace Alviro.Reports
             }
         }
 
-        private static void Print(string[] lines, PrinterSettings printerSettings)
+        /// <summary>
+        /// Prints the rendered image's pages, one frame a page, each fitted into the page's margins.
+        /// </summary>
+        private static void Print(byte[] pages, PrinterSettings printerSettings)
         {
+            using (MemoryStream stream = new MemoryStream(pages))
+            using (Image image = Image.FromStream(stream))
             using (PrintDocument document = new PrintDocument { PrinterSettings = printerSettings })
-            using (Font font = new Font(FontFamily.GenericMonospace, 9f))
             {
+                int count = image.GetFrameCount(FrameDimension.Page);
                 int next = 0;
                 document.PrintPage += (sender, e) =>
                 {
-                    float lineHeight = font.GetHeight(e.Graphics);
-                    for (float y = e.MarginBounds.Top; next < lines.Length && y + lineHeight <= e.MarginBounds.Bottom; y += lineHeight)
-                    {
-                        e.Graphics.DrawString(lines[next++], font, Brushes.Black, e.MarginBounds.Left, y);
-                    }
-                    e.HasMorePages = next < lines.Length;
+                    image.SelectActiveFrame(FrameDimension.Page, next++);
+                    // The image's pixels count as the page's hundredths of an inch; a larger page shrinks to fit.
+                    float scale = Math.Min(1f, Math.Min(e.MarginBounds.Width / (float)image.Width, e.MarginBounds.Height / (float)image.Height));
+                    e.Graphics.DrawImage(image, e.MarginBounds.Left, e.MarginBounds.Top, image.Width * scale, image.Height * scale);
+                    e.HasMorePages = next < count;
                 };
                 document.Print();
             }

@@ -1,6 +1,7 @@
 // Stand-in for Microsoft ReportViewer (Microsoft.Reporting.WinForms): a plain stand-in, not a renderer.
 // No .rdlc file is read or written. The viewer shows, and Render returns, one text listing: the report's
-// name, its parameters and the rows of every data source as a table (the simple public properties as columns).
+// name, its parameters and the rows of every data source as a table (the simple public properties as columns);
+// Render("IMAGE") gives that listing drawn as a TIFF image of one frame.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -8,7 +9,9 @@ using System.Collections.ObjectModel;
 using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Drawing;
+using System.Drawing.Imaging;
 using System.Drawing.Printing;
+using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
@@ -137,7 +140,7 @@ namespace Microsoft.Reporting.WinForms
         }
 
         /// <summary>
-        /// Gives the listing as UTF-8 text, whatever the format.
+        /// Gives the listing drawn as an image for "IMAGE", else as UTF-8 text.
         /// </summary>
         public byte[] Render(string format)
         {
@@ -146,7 +149,29 @@ namespace Microsoft.Reporting.WinForms
 
         public byte[] Render(string format, string deviceInfo)
         {
-            return Encoding.UTF8.GetBytes(GetListing());
+            return string.Equals(format, "IMAGE", StringComparison.OrdinalIgnoreCase) ? DrawListing() : Encoding.UTF8.GetBytes(GetListing());
+        }
+
+        private byte[] DrawListing()
+        {
+            var lines = GetListing().Split(new[] { Environment.NewLine }, StringSplitOptions.None);
+            using (var font = new Font(FontFamily.GenericMonospace, 9f))
+            using (var probe = new Bitmap(1, 1))
+            using (var measure = Graphics.FromImage(probe))
+            {
+                var lineHeight = font.GetHeight(measure);
+                var width = (int)Math.Ceiling(lines.Max(line => measure.MeasureString(line, font).Width)) + 1;
+                using (var image = new Bitmap(width, (int)Math.Ceiling(lineHeight * lines.Length) + 1))
+                using (var graphics = Graphics.FromImage(image))
+                using (var stream = new MemoryStream())
+                {
+                    graphics.Clear(Color.White);
+                    for (var i = 0; i < lines.Length; i++)
+                        graphics.DrawString(lines[i], font, Brushes.Black, 0, i * lineHeight);
+                    image.Save(stream, ImageFormat.Tiff);
+                    return stream.ToArray();
+                }
+            }
         }
 
         internal string GetListing()

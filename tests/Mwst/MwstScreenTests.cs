@@ -79,7 +79,7 @@ namespace Alviro.Tests.Mwst
 
         protected string Listing
         {
-            get { return Encoding.UTF8.GetString(Report.Render("Image")); }
+            get { return Encoding.UTF8.GetString(Report.Render("PDF")); }
         }
 
         /// <summary>
