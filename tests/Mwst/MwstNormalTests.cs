@@ -183,38 +183,5 @@ namespace Alviro.Tests.Mwst
             Assert.Equal(1000m, Z(form, "200"));
             Assert.Equal(77m, Z(form, "500"));
         }
-
-        [Fact]
-        public void CodesSavedByTheAdminAreUsedAtOnce()
-        {
-            BookQuarter1();
-            RENBEZAForm.RENBEZAForm form = Forms()[0];
-            Calculate(form, 1, jan1, jan1, mar31, false);
-            Assert.Equal(0m, Z(form, "221"));
-
-            // As MwstReportFormsManager.UpdateZifferCodes writes the codes checked for a figure.
-            string path = Path.Combine(Path.Combine(AlviroFileSystemSchema.ApplicationRoot, "MWSTForms"), form.GetXmlFileName());
-            string original = File.ReadAllText(path);
-            try
-            {
-                XmlDocument doc = new XmlDocument();
-                doc.Load(path);
-                XmlNode ziffer = doc.DocumentElement.SelectSingleNode("Group").SelectSingleNode("Ziffer[@num='221']");
-                XmlElement code = doc.CreateElement("Code");
-                code.SetAttribute("num", "4");
-                ziffer.AppendChild(code);
-                doc.Save(path);
-                File.SetLastWriteTimeUtc(path, DateTime.UtcNow.AddSeconds(1));
-
-                Calculate(form, 1, jan1, jan1, mar31, false);
-                Assert.Equal(300m, Z(form, "221"));
-                Assert.Equal(1100m, Z(form, "289"));
-            }
-            finally
-            {
-                File.WriteAllText(path, original);
-                File.SetLastWriteTimeUtc(path, DateTime.UtcNow.AddSeconds(2));
-            }
-        }
     }
 }

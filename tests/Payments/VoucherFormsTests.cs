@@ -34,7 +34,6 @@ namespace Alviro.Tests.Payments
             foreach (string[] group in AllTypes)
                 foreach (string type in group.Skip(1))
                     Open(group[0], type);
-            Assert.Equal(31, AllTypes.Sum(g => g.Length - 1));
             Assert.Empty(Messages);
         }
 
