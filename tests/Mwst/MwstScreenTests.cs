@@ -5,9 +5,12 @@ using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
+using Alviro.Buchhaltung;
 using Alviro.Buchhaltung.Auswertungen;
 using Alviro.Common.Utils;
 using Alviro.Common.Enums;
+using Alviro.Interfaces;
+using Alviro.Start;
 using DataAccess;
 using DataAccess.Buchhaltung.MWST;
 using Microsoft.Reporting.WinForms;
@@ -16,9 +19,10 @@ using Xunit;
 namespace Alviro.Tests.Mwst
 {
     /// <summary>
-    /// The VAT return screen (MWST) on a company with booked vouchers: the period buttons, gross
-    /// and net, definitive printing through the viewer's print events, the control lists, the
-    /// admin's code lists and the reopening of a period and the year.
+    /// The VAT return screen (MWST) on a company with booked vouchers, opened through the module
+    /// into the main window: the period buttons, gross and net, definitive printing through the
+    /// viewer's print events, the control lists, the admin's code lists and the reopening of a
+    /// period and the year.
     /// </summary>
     public abstract class MwstScreen : MwstCompany, IDisposable
     {
@@ -38,15 +42,20 @@ namespace Alviro.Tests.Mwst
             MsgBox.Show = show;
             if (host != null)
                 host.Dispose();
+            ContentToHolderLoader.MainHolder = null;
             base.Dispose();
         }
 
+        /// <summary>
+        /// As a click on MWST in the navigation of the main window (at its own size) does.
+        /// </summary>
         protected void Open()
         {
-            host = new Form();
-            screen = new MWST { Dock = DockStyle.Fill };
-            host.Controls.Add(screen);
+            var module = new BuchhaltungModule(null);
+            host = new MainForm(global.CurrentCompany.CompanyName, new IModule[] { module });
             host.Show();
+            module.OnFormRequest("mwst");
+            screen = (MWST)ContentToHolderLoader.MainHolder.Controls[0];
             Application.DoEvents();
         }
 
