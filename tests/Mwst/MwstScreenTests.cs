@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Text;
@@ -28,7 +29,7 @@ namespace Alviro.Tests.Mwst
     {
         protected readonly List<string> messages = new List<string>();
         private readonly Func<string, string, MessageBoxButtons, MessageBoxIcon, DialogResult> show = MsgBox.Show;
-        private Form host;
+        protected Form host;
         protected MWST screen;
 
         protected MwstScreen(int year, COMPANY_TYPE type)
@@ -57,6 +58,15 @@ namespace Alviro.Tests.Mwst
             module.OnFormRequest("mwst");
             screen = (MWST)ContentToHolderLoader.MainHolder.Controls[0];
             Application.DoEvents();
+        }
+
+        /// <summary>
+        /// The control's place in the screen's client area.
+        /// </summary>
+        protected Rectangle Place(string name)
+        {
+            Control control = Find<Control>(name);
+            return screen.RectangleToClient(control.RectangleToScreen(control.ClientRectangle));
         }
 
         protected T Find<T>(string name) where T : Control
@@ -192,6 +202,20 @@ namespace Alviro.Tests.Mwst
             Assert.Equal(3300m, list.Where(i => i.Ziffer == 200).Sum(i => i.Amount));
             List<MWSTCodeBookingItem> admin = ControlList("button1");
             Assert.Equal(231m, admin.Where(i => i.Ziffer == 302 && i.Art == "Steuer").Sum(i => i.Amount));
+        }
+
+        [Fact]
+        public void TheRightColumnLiesInsideTheScreenOrItsScrollArea()
+        {
+            string[] column = { "cmbForms", "rdbQuartal1", "rdbKalendarYear", "rdbDefinitiv", "rdbNetto", "btnKontrolliste" };
+            Open();
+            foreach (string name in column)
+                Assert.True(screen.DisplayRectangle.Contains(Place(name)), name);
+
+            host.Size = new Size(1600, 1200);
+            Application.DoEvents();
+            foreach (string name in column)
+                Assert.True(screen.ClientRectangle.Contains(Place(name)), name);
         }
 
         [Fact]

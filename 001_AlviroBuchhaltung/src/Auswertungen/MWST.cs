@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 using Alviro.Core.Licensing;
 using Alviro.Common.Enums;
@@ -17,6 +18,22 @@ namespace Alviro.Buchhaltung.Auswertungen
         public MWST()
         {
             InitializeComponent();
+
+            // Mono scales only the controls' places and sizes (ScaleControl); as .NET does, the
+            // table's minimum size and the tables' fixed column and row sizes are scaled too.
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                mainTable.MinimumSize = Size.Round(new SizeF(mainTable.MinimumSize.Width * scaled.Width, mainTable.MinimumSize.Height * scaled.Height));
+                foreach (TableLayoutPanel table in new[] { mainTable, tblReports, tableLayoutPanel1, tableLayoutPanel3, tableLayoutPanel4 })
+                {
+                    foreach (ColumnStyle column in table.ColumnStyles)
+                        column.Width *= column.SizeType == SizeType.Absolute ? scaled.Width : 1f;
+                    foreach (RowStyle row in table.RowStyles)
+                        row.Height *= row.SizeType == SizeType.Absolute ? scaled.Height : 1f;
+                }
+            }
+            // Scroll bars where the window is smaller than the table's minimum size.
+            AutoScrollMinSize = mainTable.MinimumSize;
 
             // The admin column starts collapsed. Ctrl+Shift+S widens it after a successful admin
             // login, and Ctrl+Shift+H collapses it again.
@@ -65,6 +82,18 @@ namespace Alviro.Buchhaltung.Auswertungen
             cmbForms.DataSource = formsManager.GetMwstReportFormsList();
             cmbForms.ValueMember = "Value";
             cmbForms.DisplayMember = "Name";
+        }
+
+        private SizeF scaled = new SizeF(1f, 1f);
+
+        /// <summary>
+        /// The screen is drawn at 200 % and scaled to the screen's font as InitializeComponent
+        /// resumes its layout; the factor is kept for the constructor.
+        /// </summary>
+        protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
+        {
+            scaled = factor;
+            base.ScaleControl(factor, specified);
         }
 
         private void CheckPeriods()
