@@ -133,6 +133,9 @@ namespace DevExpress.XtraEditors
         /// <summary>Raised when the value changes, by typing or by code.</summary>
         internal event EventHandler EditValueChanged;
 
+        /// <summary>True while the text is what the user typed since the value was last set.</summary>
+        internal bool IsModified { get { return textChangedByUser; } }
+
         [Browsable(false)]
         public object EditValue
         {

@@ -397,7 +397,8 @@ namespace DevExpress.XtraGrid.Views.Base
             editor.PreviewKeyDown += (s, e) => e.IsInputKey = true;
             editor.KeyDown += OnEditorKeyDown;
             editor.KeyUp += (s, e) => RaiseKeyUp(e);
-            editor.EditValueChanged += (s, e) => CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(editorRow, editorColumn, editor.EditValue));
+            // CellValueChanging reports what the user types; a value the code puts into the editor raises none.
+            editor.EditValueChanged += (s, e) => { if (editor.IsModified) CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(editorRow, editorColumn, editor.EditValue)); };
             editor.Leave += (s, e) => CloseEditor();
             editor.DoubleClick += (s, e) => RaiseDoubleClick();
             activeEditor = editor;
@@ -416,9 +417,10 @@ namespace DevExpress.XtraGrid.Views.Base
                 && !(column.ColumnEdit is RepositoryItemCheckEdit);
         }
 
+        /// <summary>Shows the cell's value in the editor again; what the user is typing stays there.</summary>
         public void RefreshEditor(bool updateEditorValue)
         {
-            if (activeEditor != null && updateEditorValue) activeEditor.EditValue = GetRowCellValue(editorRow, editorColumn);
+            if (activeEditor != null && updateEditorValue && !activeEditor.IsModified) activeEditor.EditValue = GetRowCellValue(editorRow, editorColumn);
         }
 
         /// <summary>Validates the editor's value, writes it into the row and closes the editor.</summary>

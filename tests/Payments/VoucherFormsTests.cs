@@ -99,14 +99,30 @@ namespace Alviro.Tests.Payments
             return Listed.Single(b => b.AccountName.Contains(text));
         }
 
+        private VoucherGridView View
+        {
+            get { return (VoucherGridView)Find<VoucherGridControl>(Form, "voucherGridControl1").MainView; }
+        }
+
         /// <summary>
         /// Double-clicks the line of the open item, as the user ticks it.
         /// </summary>
         private void DoubleClick(string text)
         {
-            var view = (VoucherGridView)Find<VoucherGridControl>(Form, "voucherGridControl1").MainView;
-            view.FocusedRowHandle = Listed.IndexOf(Item(text));
-            typeof(DevExpress.XtraGrid.Views.Base.BaseView).GetMethod("RaiseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, null);
+            View.FocusedRowHandle = Listed.IndexOf(Item(text));
+            typeof(DevExpress.XtraGrid.Views.Base.BaseView).GetMethod("RaiseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(View, null);
+        }
+
+        /// <summary>
+        /// Types the amount into the payment cell of the open item's line and leaves the cell.
+        /// </summary>
+        private void TypeAmount(string text, string amount)
+        {
+            View.FocusedRowHandle = Listed.IndexOf(Item(text));
+            View.FocusedColumn = View.Columns["BookAmount"];
+            View.ShowEditor();
+            View.ActiveEditor.Text = amount;
+            View.FocusedColumn = View.Columns["AccountName"];
         }
 
         private static _voucher Invoice(string text)
@@ -211,7 +227,8 @@ namespace Alviro.Tests.Payments
             caption.ClickOnCaption(0);
             Assert.Single(Listed);
             Type("Abrechnung Karte");
-            Item("Kartenzahlung").BookAmount = 600m;
+            TypeAmount("Kartenzahlung", "600");
+            Assert.Equal(600m, Item("Kartenzahlung").BookAmount);
             Stamp("bank");
             Assert.True(Book(), string.Join(" | ", Messages));
             Assert.Equal(481m, Invoice("Kartenzahlung").OpenAmount);
