@@ -277,12 +277,12 @@ namespace DevExpress.XtraGrid.Columns
         public bool ShowInExpressionEditor { get; set; } = true;
     }
 
-    /// <summary>A column of a view, bound to the property FieldName of the row objects.</summary>
+    /// <summary>A column of a view, bound to the property FieldName of the row objects; it is shown once Visible or VisibleIndex is set.</summary>
     [DesignTimeVisible(false), ToolboxItem(false)]
     public class GridColumn : Component
     {
         private string caption;
-        private bool visible = true;
+        private bool visible;
         private int visibleIndex = -1;
         private int width = 75;
         // VoucherGridView clears this field by reflection so that the column can be narrower.

@@ -780,11 +780,13 @@ namespace DevExpress.XtraGrid.Views.Base
             return null;
         }
 
+        /// <summary>The row's value of the field; a path such as "SollAccount.AccountNum" reads on through the properties.</summary>
         internal static object GetValue(object row, string fieldName)
         {
-            if (row == null || string.IsNullOrEmpty(fieldName)) return null;
-            PropertyDescriptor pd = TypeDescriptor.GetProperties(row).Find(fieldName, true);
-            return pd?.GetValue(row);
+            if (string.IsNullOrEmpty(fieldName)) return null;
+            foreach (string name in fieldName.Split('.'))
+                row = row == null ? null : TypeDescriptor.GetProperties(row).Find(name, true)?.GetValue(row);
+            return row;
         }
 
         private static object ConvertTo(object value, Type type)

@@ -4,6 +4,9 @@ using System.Windows.Forms;
 using Alviro.Buchhaltung.Buchen;
 using Alviro.Buchhaltung.Vouchers.Classes;
 using DataAccess;
+using DataAccess.Adressen;
+using DataAccess.Persistence;
+using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
 
 namespace Alviro.Tests.Spezial
@@ -44,16 +47,30 @@ namespace Alviro.Tests.Spezial
         [Fact]
         public void AVoucherSavedAsTemplateGivesANewVoucherAndCanBeDeleted()
         {
+            var storage = new AdressesStorage(new IntegrityCenter());
+            var landlord = (_address)storage.GetEmptyAdress();
+            landlord.CompanyName = "Immo AG";
+            landlord.Ort = "Bern";
+            Assert.True(storage.AddAdress(landlord));
             Open("ausgaben", "Miete");
             Type("Miete Büro");
             Amount(6000, 1800m);
             Stamp("bank");
+            Voucher.AddressID = landlord.AddressID;
             Click(Screen, "btnVorlageSpeichern");
             Assert.Contains("Der Belege wurde als Vorlage gespeichert", Messages);
             Assert.Empty(Vouchers());
 
-            WhenOpen<VoucherTemplates>(dialog => Click(dialog, "btnSelect"));
+            // The list shows the template's text, accounts and address.
+            object[] shown = null;
+            WhenOpen<VoucherTemplates>(dialog =>
+            {
+                var view = (GridView)Field(dialog, "gridViewVouchers");
+                shown = view.Columns.Where(c => c.Visible).Select(c => view.GetRowCellValue(0, c)).ToArray();
+                Click(dialog, "btnSelect");
+            });
             Click(Screen, "btnBelegVorlagen");
+            Assert.Equal(new object[] { "Miete Büro", 6000, 1020, "Immo AG, Bern" }, shown);
             Assert.Equal("Miete", Form.GetType().Name);
             Assert.Equal("Miete Büro", Voucher.VoucherText);
             Assert.Equal("1020", Voucher.StampAccountNumber);

@@ -55,6 +55,11 @@ namespace DataAccess
         public _viewVatCode MWSTCode { get; set; }
 
         /// <summary>
+        /// The address the voucher is made out to, e.g. "Muster AG, Bern"; the template list loads it.
+        /// </summary>
+        public string CustomerAddressStr { get; set; }
+
+        /// <summary>
         /// The voucher as an open item is listed: number, date and text, e.g. "12 03.05.2024 Rechnung
         /// Muster".
         /// </summary>

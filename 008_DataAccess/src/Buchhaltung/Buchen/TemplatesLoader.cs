@@ -4,7 +4,7 @@ using System.Linq;
 namespace DataAccess.Buchhaltung.Buchen
 {
     /// <summary>
-    /// The stored templates: of the voucher forms, or of free bookings.
+    /// The stored templates: of the voucher forms, or of free bookings, with their accounts and address.
     /// </summary>
     public static class TemplatesLoader
     {
@@ -22,8 +22,11 @@ namespace DataAccess.Buchhaltung.Buchen
         {
             using (AlviroDataContext dc = FinanzData.Context())
             {
-                return dc._vouchers.Where(v => v.IsTemplate && v.IsFreeBooking == isFreeBooking).OrderBy(v => v.Text).ToList()
-                         .Select(v => VouchersStorage.Complete(_Voucher.From(v))).ToList();
+                List<_Voucher> templates = dc._vouchers.Where(v => v.IsTemplate && v.IsFreeBooking == isFreeBooking).OrderBy(v => v.Text).ToList()
+                                             .Select(v => VouchersStorage.Complete(_Voucher.From(v))).ToList();
+                foreach (_Voucher template in templates.Where(t => t.AddressID != null))
+                    template.CustomerAddressStr = adressDetailsSrv.GetAdressByID(template.AddressID.Value).GetSimpleFormatedAddressString();
+                return templates;
             }
         }
     }
