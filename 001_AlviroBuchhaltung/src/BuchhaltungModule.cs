@@ -42,6 +42,9 @@ namespace Alviro.Buchhaltung
                     buchen.AutoScrollMinSize = buchen.Size;
                     control = buchen;
                     break;
+                case "freiebuchung":
+                    control = new Buchen.freieBuchung();
+                    break;
                 case "anfangswerte":
                     control = new Buchen.Anfangswerte();
                     break;

@@ -4,6 +4,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Xml.Linq;
+using Alviro.Buchhaltung;
 using Alviro.Buchhaltung.Auswertungen;
 using Alviro.Buchhaltung.Buchen;
 using Alviro.Buchhaltung.Interfaces;
@@ -13,6 +15,7 @@ using Alviro.Common.Utils;
 using Alviro.Tests.Vouchers;
 using DataAccess;
 using DataAccess.Buchhaltung.Buchen;
+using DataAccess.Persistence;
 using DevExpress.XtraGrid.Views.Grid;
 using Microsoft.Reporting.WinForms;
 using Xunit;
@@ -310,9 +313,13 @@ namespace Alviro.Tests.Journal
         }
 
         [Fact]
-        public void BooksAFreeBookingWithVat()
+        public void BooksAFreeBookingWithVatFromTheModulesEntry()
         {
-            freieBuchung screen = new freieBuchung { Dock = DockStyle.Fill };
+            var module = new BuchhaltungModule(new IntegrityCenter());
+            module.OnFormRequest((string)XElement.Parse(module.ModuleStructureXml).Elements("entry")
+                .Single(e => (string)e.Attribute("caption") == "Freie Buchung").Attribute("keyword"));
+            freieBuchung screen = Assert.IsType<freieBuchung>(shown.Single());
+            Assert.Equal("neu", Find<Label>(screen, "lblBelegNum").Text);
             host.Controls.Add(screen);
             host.Show();
             Find<DateTimePicker>(screen, "dtDatum").Value = new DateTime(Y, 9, 1);
@@ -333,6 +340,14 @@ namespace Alviro.Tests.Journal
             string vatAccount = KontoplanSrv.GetAccountByID(inputVat.AccountID).AccountNum.ToString();
             AssertRows(booked.VoucherID, "S 6500 100.00", "S " + vatAccount + " 8.10", "H 1020 108.10");
             Assert.False(Find<Button>(screen, "btnBuchen").Enabled);
+
+            // Neu starts the next one; without a Haben account it is refused.
+            Find<Button>(screen, "btnNeu").PerformClick();
+            soll.SelectedIndex = 0;
+            Find<amountBox>(screen, "txtBetrag").Amount = 50m;
+            Find<Button>(screen, "btnBuchen").PerformClick();
+            Assert.Contains("Bitte wählen Sie ein Soll- und ein anderes Habenkonto.", messages);
+            Assert.Equal("neu", Find<Label>(screen, "lblBelegNum").Text);
 
             Open();
             Field<RadioButton>("rdbMonth9").Checked = true;
