@@ -125,6 +125,7 @@ namespace Alviro.Tests.HilfeCenter
             Find<TextBox>(Content, "txtEmail").Text = Email;
             Click(Content, "btnSend");
             WaitFor(() => Content.Controls.Find("txtUserID", true).Any());
+            Assert.False(Find<TextBox>(Content, "txtUserID").InvokeRequired);
 
             Assert.Equal(Email, Find<TextBox>(Content, "txtEmail").Text);
             string id = MailedID(Email);
@@ -141,6 +142,7 @@ namespace Alviro.Tests.HilfeCenter
             Assert.Equal(Email, Find<TextBox>(Content, "txtEmail").Text);
             Click(Content, "btnSend");
             WaitFor(() => Content.Controls.Find("txtUserID", true).Any());
+            Assert.False(Find<TextBox>(Content, "txtUserID").InvokeRequired);
 
             Assert.Equal(id, MailedID(Email));
             Assert.Equal(id, Find<TextBox>(Content, "txtUserID").Text);

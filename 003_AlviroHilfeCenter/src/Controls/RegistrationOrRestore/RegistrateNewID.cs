@@ -32,6 +32,12 @@ namespace Alviro.HilfeCenter.Controls.RegistrationOrRestore
 
         void onRequestSent(RegistrationErrorCodes result)
         {
+            // The service's answer comes on a worker thread.
+            if (InvokeRequired)
+            {
+                BeginInvoke(new Action<RegistrationErrorCodes>(onRequestSent), result);
+                return;
+            }
             btnSend.Enabled = true;
             switch (result)
             {
