@@ -4,6 +4,10 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using Alviro.Common.Utils;
+using Alviro.HilfeCenter.Controls;
+using Alviro.HilfeCenter.HelpServer;
+using Alviro.HilfeCenter.HelpServer.ErrorCodes;
+using Alviro.HilfeCenter.UpdateService;
 using Alviro.Interfaces;
 
 namespace Alviro.Start
@@ -39,6 +43,28 @@ namespace Alviro.Start
             }
             tvNavigation.Nodes.Add(group);
             group.Expand();
+        }
+
+        /// <summary>
+        /// With "Nach Updates suchen beim Start" set, the help centre's update check runs; only new versions are shown.
+        /// </summary>
+        private void MainForm_Shown(object sender, EventArgs e)
+        {
+            var helpCenter = new HelpCenter();
+            if (helpCenter.Settings.CheckUpdatesOnStartup)
+                HilfeEinstellungen.CheckUpdates(helpCenter, onUpdatesChecked);
+        }
+
+        void onUpdatesChecked(ServerErrorCodes result, release[] releases)
+        {
+            // The service's answer comes on a worker thread.
+            if (InvokeRequired)
+            {
+                BeginInvoke(new Action<ServerErrorCodes, release[]>(onUpdatesChecked), result, releases);
+                return;
+            }
+            if (result == ServerErrorCodes.Success && releases != null && releases.Length > 0)
+                HilfeEinstellungen.ShowNewVersions(releases);
         }
 
         private void tvNavigation_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)

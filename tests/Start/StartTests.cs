@@ -1,9 +1,13 @@
+using System;
 using System.Data;
 using System.IO;
 using System.Linq;
 using Alviro.Common;
 using Alviro.Common.DbConnection;
+using Alviro.HilfeCenter.HelpServer;
+using Alviro.Interfaces;
 using Alviro.Start;
+using Alviro.Tests.HilfeCenter;
 using DataAccess;
 using DataAccess.Classes;
 using Xunit;
@@ -51,6 +55,31 @@ namespace Alviro.Tests.Start
                 CompanyDBConnectionManagement.CloseCurrentCompanyDBConnection();
                 ConnectionPool.KillConnection(ConnectionNames.AppData);
                 File.Delete(AlviroFileSystemSchema.AppdataSdf);
+            }
+        }
+
+        [Fact]
+        public void WithTheUpdateCheckSetTheStartShowsTheNewVersions()
+        {
+            using (var help = new HelpServerFixture())
+            {
+                Directory.CreateDirectory(Path.Combine(help.ServerData.Path, "updates"));
+                File.WriteAllText(Path.Combine(help.ServerData.Path, "updates", "Finz_2.1.txt"), "Neue MWST-Sätze");
+                var modules = new IModule[] { help.Module };
+                using (var quiet = new MainForm("Demo AG", modules))
+                using (var start = new MainForm("Demo AG", modules))
+                {
+                    // The fixture writes the settings with the update check off.
+                    quiet.Show();
+                    System.Windows.Forms.Application.DoEvents();
+                    var helpCenter = new HelpCenter();
+                    helpCenter.Settings.CheckUpdatesOnStartup = true;
+                    helpCenter.SaveSettings();
+                    start.Show();
+                    help.WaitFor(() => help.Messages.Any());
+                }
+
+                Assert.Equal(new[] { "Neue Versionen sind verfügbar:\nFinz 2.1 vom " + DateTime.UtcNow.ToShortDateString() + ": Neue MWST-Sätze" }, help.Messages);
             }
         }
     }

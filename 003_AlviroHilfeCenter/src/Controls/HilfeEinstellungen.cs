@@ -47,6 +47,14 @@ namespace Alviro.HilfeCenter.Controls
         private void btnCheckUpdates_Click(object sender, EventArgs e)
         {
             btnCheckUpdates.Enabled = false;
+            CheckUpdates(helpCenter, onUpdatesChecked);
+        }
+
+        /// <summary>
+        /// Asks the server for the latest releases of the program's modules; the program's start asks the same.
+        /// </summary>
+        public static void CheckUpdates(HelpCenter helpCenter, Action<ServerErrorCodes, release[]> onUpdatesChecked)
+        {
             helpCenter.SendCheckUpdatesRequest(new[] { "Finz", HilfeCenterModule.ModuleName }, onUpdatesChecked);
         }
 
@@ -58,8 +66,13 @@ namespace Alviro.HilfeCenter.Controls
             else if (releases == null || releases.Length == 0)
                 MsgBox.InfoBox("Es sind keine Updates verfügbar.");
             else
-                MsgBox.InfoBox("Neue Versionen sind verfügbar:\n" + string.Join("\n", releases.Select(r =>
-                    string.Format("{0} {1} vom {2}: {3}", r.ModuleID, r.Version, Utils.ConvertDate(r.Date), r.Description))));
+                ShowNewVersions(releases);
+        }
+
+        public static void ShowNewVersions(release[] releases)
+        {
+            MsgBox.InfoBox("Neue Versionen sind verfügbar:\n" + string.Join("\n", releases.Select(r =>
+                string.Format("{0} {1} vom {2}: {3}", r.ModuleID, r.Version, Utils.ConvertDate(r.Date), r.Description))));
         }
     }
 }
