@@ -32,7 +32,7 @@ namespace Alviro.Tests.Anfangswerte
     public class AnfangswerteTests : VoucherCompany, IDisposable
     {
         private static readonly int Y = DateTime.Today.Year;
-        private readonly Form host = new Form { Width = 1250, Height = 750 };
+        private readonly MainWindow host = new MainWindow();
         private AnfangswerteScreen screen;
 
         public new void Dispose()
@@ -59,10 +59,7 @@ namespace Alviro.Tests.Anfangswerte
         /// </summary>
         private void Open()
         {
-            screen = new AnfangswerteScreen { Dock = DockStyle.Fill };
-            host.Controls.Add(screen);
-            host.Show();
-            Application.DoEvents();
+            screen = host.Open<AnfangswerteScreen>("anfangswerte");
         }
 
         private void Click(string button)
@@ -258,7 +255,7 @@ namespace Alviro.Tests.Anfangswerte
             Assert.Equal(1081m, Field<amountBox>(kunden, "txtTotalAmount").Amount);
 
             // Ctrl+K copies the line under the next number; F9 then makes the copy a net amount.
-            Message key = Message.Create(host.Handle, 0x100, (IntPtr)Keys.K, IntPtr.Zero);
+            Message key = Message.Create(host.Form.Handle, 0x100, (IntPtr)Keys.K, IntPtr.Zero);
             Call(kunden, "ProcessCmdKey", key, Keys.K | Keys.Control);
             InitialVoucherItem copy = Lines(kunden).Last();
             Assert.Equal(2, Lines(kunden).Count);
@@ -432,7 +429,7 @@ namespace Alviro.Tests.Anfangswerte
                 year.IsClosed = true;
                 dc.SubmitChanges();
             }
-            Assert.False(new AnfangswerteScreen().Enabled);
+            Assert.False(host.Open<AnfangswerteScreen>("anfangswerte").Enabled);
             Assert.Equal(new[] { "Sie können keine Buchungen mehr machen, da das Jahr bereits abgeschlossen ist." }, messages);
 
             messages.Clear();
@@ -441,7 +438,7 @@ namespace Alviro.Tests.Anfangswerte
                 dc._years.InsertOnSubmit(new _year { YearFrom = new DateTime(Y + 1, 1, 1), YearTo = new DateTime(Y + 1, 12, 31, 23, 59, 59) });
                 dc.SubmitChanges();
             }
-            Assert.False(new AnfangswerteScreen().Enabled);
+            Assert.False(host.Open<AnfangswerteScreen>("anfangswerte").Enabled);
             Assert.Equal(new[] { "Anfangswerte können nur im ersten Geschäftsjahr erfasst werden. Diese Funktion ist deshalb inaktiv." }, messages);
         }
 

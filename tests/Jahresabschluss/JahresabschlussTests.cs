@@ -16,14 +16,14 @@ using Screen = Alviro.Buchhaltung.Buchhaltung.Jahresabschluss.Jahresabschluss;
 namespace Alviro.Tests.Jahresabschluss
 {
     /// <summary>
-    /// The year-end closing screen on a company with a booked year, in a shown window: the output
+    /// The year-end closing screen on a company with a booked year, opened from the main window: the output
     /// folder is set where the screen keeps it, every report is unticked (so no print dialog opens)
     /// and PDF ticked, then OK is clicked; the message boxes are caught and answered Yes.
     /// </summary>
     public class JahresabschlussTests : VoucherCompany, IDisposable
     {
         private readonly TempFolder output = new TempFolder();
-        private readonly Form host = new Form { Width = 1000, Height = 750 };
+        private readonly MainWindow host = new MainWindow();
 
         public JahresabschlussTests()
         {
@@ -151,10 +151,7 @@ namespace Alviro.Tests.Jahresabschluss
         private Screen OpenAndClickOK()
         {
             messages.Clear();
-            Screen screen = new Screen { Dock = DockStyle.Fill };
-            host.Controls.Add(screen);
-            host.Show();
-            Application.DoEvents();
+            Screen screen = host.Open<Screen>("jahresabschluss");
             ((TextBox)Field(screen, "txtAbschlussDataPath")).Text = output.Path;
             foreach (CheckBox box in ((Panel)Field(screen, "pnlReports")).Controls)
                 box.Checked = false;

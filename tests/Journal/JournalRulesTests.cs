@@ -60,11 +60,9 @@ namespace Alviro.Tests.Journal
             Store(3, 1);
             Store(3, 15);
             Store(3, 16);
-            using (Form host = new Form())
+            using (MainWindow host = new MainWindow())
             {
-                journal view = new journal { Dock = DockStyle.Fill };
-                host.Controls.Add(view);
-                host.Show();
+                journal view = host.Open<journal>("journal");
                 ((RadioButton)view.Controls.Find("rdbQuartal1", true).Single()).Checked = true;
                 Application.DoEvents();
                 using (Timer timer = new Timer { Interval = 50 })

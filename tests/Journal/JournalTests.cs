@@ -31,7 +31,7 @@ namespace Alviro.Tests.Journal
     public class JournalTests : VoucherCompany, IDisposable
     {
         private static readonly int Y = DateTime.Today.Year;
-        private readonly Form host = new Form { Width = 1200, Height = 700 };
+        private readonly MainWindow host = new MainWindow();
         private readonly List<Control> shown = new List<Control>();
         private readonly Action<Control> onShown;
         private journal view;
@@ -100,16 +100,11 @@ namespace Alviro.Tests.Journal
         }
 
         /// <summary>
-        /// The journal placed in a shown window, as the main window holds it.
+        /// The journal opened from the main window's navigation.
         /// </summary>
         private journal Open()
         {
-            view = new journal { Dock = DockStyle.Fill };
-            host.Controls.Clear();
-            host.Controls.Add(view);
-            host.Show();
-            Application.DoEvents();
-            return view;
+            return view = host.Open<journal>("journal");
         }
 
         private T Field<T>(string name)
@@ -296,8 +291,10 @@ namespace Alviro.Tests.Journal
             Focus(invoice1);
             Handler("gridViewJournal_DoubleClick");
             Application.DoEvents();
-            Assert.IsType<spezial>(shown.Single());
+            Assert.IsType<spezial>(shown.Last());
 
+            Open();
+            Key(Keys.Control | Keys.A);
             Focus(free);
             Click("btnViewVoucher");
             freieBuchung screen = Assert.IsType<freieBuchung>(shown.Last());
@@ -306,22 +303,21 @@ namespace Alviro.Tests.Journal
             Assert.Equal(300m, Find<amountBox>(screen, "txtBetrag").Amount);
             Assert.False(Find<Button>(screen, "btnBuchen").Enabled);
 
+            Open();
+            Key(Keys.Control | Keys.A);
             Focus(opening);
             Click("btnViewVoucher");
-            Assert.Equal(2, shown.Count);
+            Assert.IsType<journal>(shown.Last());
             Assert.Contains("Dieser Beleg wurde als Anfangswert gebucht. Er wird nur im Journal angezeigt.", messages);
         }
 
         [Fact]
         public void BooksAFreeBookingWithVatFromTheModulesEntry()
         {
-            var module = new BuchhaltungModule(new IntegrityCenter());
-            module.OnFormRequest((string)XElement.Parse(module.ModuleStructureXml).Elements("entry")
+            host.Open<freieBuchung>((string)XElement.Parse(host.Module.ModuleStructureXml).Elements("entry")
                 .Single(e => (string)e.Attribute("caption") == "Freie Buchung").Attribute("keyword"));
             freieBuchung screen = Assert.IsType<freieBuchung>(shown.Single());
             Assert.Equal("neu", Find<Label>(screen, "lblBelegNum").Text);
-            host.Controls.Add(screen);
-            host.Show();
             Find<DateTimePicker>(screen, "dtDatum").Value = new DateTime(Y, 9, 1);
             ComboBox soll = Find<ComboBox>(screen, "cmbSoll"), haben = Find<ComboBox>(screen, "cmbHaben"), vat = Find<ComboBox>(screen, "cmbMwst");
             soll.SelectedIndex = soll.Items.Cast<object>().ToList().FindIndex(i => i.ToString().StartsWith("6500 "));

@@ -29,7 +29,7 @@ namespace Alviro.Tests.Mwst
     {
         protected readonly List<string> messages = new List<string>();
         private readonly Func<string, string, MessageBoxButtons, MessageBoxIcon, DialogResult> show = MsgBox.Show;
-        protected Form host;
+        protected MainWindow host;
         protected MWST screen;
 
         protected MwstScreen(int year, COMPANY_TYPE type)
@@ -43,7 +43,6 @@ namespace Alviro.Tests.Mwst
             MsgBox.Show = show;
             if (host != null)
                 host.Dispose();
-            ContentToHolderLoader.MainHolder = null;
             base.Dispose();
         }
 
@@ -52,12 +51,8 @@ namespace Alviro.Tests.Mwst
         /// </summary>
         protected void Open()
         {
-            var module = new BuchhaltungModule(null);
-            host = new MainForm(global.CurrentCompany.CompanyName, new IModule[] { module });
-            host.Show();
-            module.OnFormRequest("mwst");
-            screen = (MWST)ContentToHolderLoader.MainHolder.Controls[0];
-            Application.DoEvents();
+            host = new MainWindow();
+            screen = host.Open<MWST>("mwst");
         }
 
         /// <summary>
@@ -212,7 +207,7 @@ namespace Alviro.Tests.Mwst
             foreach (string name in column)
                 Assert.True(screen.DisplayRectangle.Contains(Place(name)), name);
 
-            host.Size = new Size(1600, 1200);
+            host.Form.Size = new Size(1600, 1200);
             Application.DoEvents();
             foreach (string name in column)
                 Assert.True(screen.ClientRectangle.Contains(Place(name)), name);

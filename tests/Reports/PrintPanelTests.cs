@@ -21,8 +21,8 @@ namespace Alviro.Tests.Reports
     public class PrintPanelTests : TempCompany, IDisposable
     {
         private static readonly int Y = DateTime.Today.Year;
-        private readonly Form host = new Form();
-        private readonly drucke panel = new drucke { Dock = DockStyle.Fill };
+        private readonly MainWindow host = new MainWindow();
+        private readonly drucke panel;
         private readonly List<string> messages = new List<string>();
         private readonly Func<string, string, MessageBoxButtons, MessageBoxIcon, DialogResult> previousShow = MsgBox.Show;
         private readonly _address muster, holz;
@@ -38,9 +38,7 @@ namespace Alviro.Tests.Reports
             Book(4, new DateTime(Y, 3, 5), 6000, 1020, 1500m, null);
             Book(5, new DateTime(Y, 4, 20), 1100, 3200, 2000m, v => { v.AddressID = muster.AddressID; v.IsClosed = true; });
             Book(6, new DateTime(Y, 4, 25), 1020, 1100, 2000m, null);
-            host.Controls.Add(panel);
-            host.Show();
-            Application.DoEvents();
+            panel = host.Open<drucke>("drucke");
         }
 
         public new void Dispose()

@@ -19,8 +19,8 @@ namespace Alviro.Tests.Statistik
     /// </summary>
     public class StatistikTests : VoucherCompany, IDisposable
     {
-        private readonly Form host = new Form();
-        private readonly statistik screen = new statistik { Dock = DockStyle.Fill };
+        private readonly MainWindow host = new MainWindow();
+        private readonly statistik screen;
 
         public StatistikTests()
         {
@@ -28,14 +28,12 @@ namespace Alviro.Tests.Statistik
             Pay("ZahlungsEingang", invoice, 1081m, "1020");
             Booked("Unterhalt", "6100", 108.10m, "1000");
             Booked("WarenEinkauf", "4000", 1081m, "2000");
-            host.Controls.Add(screen);
-            host.Show();
-            Application.DoEvents();
+            screen = host.Open<statistik>("statistik");
         }
 
         public new void Dispose()
         {
-            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f != host).ToList())
+            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f != host.Form).ToList())
                 form.Dispose();
             host.Dispose();
             base.Dispose();
