@@ -71,6 +71,20 @@ namespace Alviro.Tests.Spezial
 
             Assert.Equal(250m, Saldo(1000));
             Assert.Equal(-250m, Saldo(1020));
+
+            // Under "Alle Konten" (F7) both lists hold every account of the chart.
+            Type("Darlehen in Wertschriften");
+            from = Find<ListBox>(Form, "lbHaben");
+            to = Find<ListBox>(Form, "lbSoll");
+            Assert.DoesNotContain(from.Items.Cast<IBooking>(), b => b.AccountName == "Darlehen");
+            typeof(Alviro.Buchhaltung.Vouchers.BaseVoucherForm).GetMethod("HandlePressedKey", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(Form, new object[] { Keys.F7 });
+            from.SelectedItem = from.Items.Cast<IBooking>().Single(b => b.AccountName == "Darlehen");
+            to.SelectedItem = to.Items.Cast<IBooking>().Single(b => b.AccountName == "Wertschriften");
+            Find<TextBox>(Form, "tbTotalAmount").Text = "1000.00";
+            Assert.True(Book(), string.Join(" | ", Messages));
+            Assert.Equal(1000m, Saldo(1060));
+            Assert.Equal(1000m, Saldo(2400));
         }
     }
 }

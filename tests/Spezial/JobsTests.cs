@@ -212,11 +212,22 @@ namespace Alviro.Tests.Spezial
             Assert.Equal(1081m, Voucher.TotalAmount);
             press.Invoke(form, new object[] { Keys.F7 });
             Assert.Equal("Alle Konten", form.accountListContainer.Current);
+            // Under "Alle Konten" the line lists the chart's other accounts; back under "Wichtige
+            // Konten" the proposed ones and the one with an amount stay.
+            Lines().Single(b => b.AccountName == "Versicherungen").BookAmount = 200m;
+            press.Invoke(form, new object[] { Keys.F7 });
+            Assert.Equal(new[] { "Unterhalt und Reparaturen", "Fahrzeugaufwand", "Versicherungen" }, Lines().Select(b => b.AccountName));
 
             Stamp("kasse");
             Assert.True(Book(), string.Join(" | ", Messages));
             Assert.Equal(1000m, Saldo(6100));
-            Assert.Equal(-1081m, Saldo(1000));
+            Assert.Equal(200m, Saldo(6300));
+            Assert.Equal(-1281m, Saldo(1000));
+        }
+
+        private System.Collections.Generic.List<global::DataAccess.Buchhaltung.Buchen.IBooking> Lines()
+        {
+            return (System.Collections.Generic.List<global::DataAccess.Buchhaltung.Buchen.IBooking>)Find<Alviro.Controls.VoucherGridControl>(Form, "voucherGridControl1").DataSource;
         }
 
         [Fact]

@@ -61,7 +61,7 @@ namespace Alviro.Tests.Vouchers
         /// </summary>
         protected static IBooking LineOf(IVoucherItem voucher, string account)
         {
-            return voucher.BookingsList.Single(b => Num(b.AccountID) == account);
+            return voucher.BookingsList.Single(b => Num(b.AccountID) == account && b.TypeList != AccountListType.allAccounts);
         }
 
         protected static int Book(IVoucherItem voucher, string stamp, string text = "Beleg")

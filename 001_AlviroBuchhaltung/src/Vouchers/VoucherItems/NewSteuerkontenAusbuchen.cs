@@ -1,3 +1,5 @@
+using System.Linq;
+using Alviro.Common.Enums;
 using Alviro.Common.Interfaces;
 using DataAccess;
 using DataAccess.Buchhaltung.Buchen;
@@ -20,10 +22,10 @@ namespace Alviro.Buchhaltung.Vouchers.VoucherItems
 
             var bookings = BookingsLoader.LoadBookings(voucherTypeSchema, "Ohne Steuer");
             IAccountSaldo accountSaldo = new AccountSaldo();
-            foreach (var booking in bookings)
+            foreach (var booking in bookings.Where(item => item.TypeList != AccountListType.allAccounts))
             {
-                // Each amount is replaced by the account's actual balance before the bookings are
-                // added, so the totals reflect the balances.
+                // Each amount of the type's own lines is replaced by the account's actual balance
+                // before the bookings are added, so the totals reflect the balances.
                 booking.BookAmount = accountSaldo.GetActualAmount(booking.AccountID);
             }
 

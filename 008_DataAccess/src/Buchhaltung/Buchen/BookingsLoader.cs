@@ -8,9 +8,10 @@ using Alviro.Common.Interfaces;
 namespace DataAccess.Buchhaltung.Buchen
 {
     /// <summary>
-    /// The lines of a voucher: the proposed ones of a voucher type (one per account its firstline,
-    /// secondline and thirdline name, on the side opposite the stamp) or the stored ones of a
-    /// voucher. Always a list of its own, which the callers change.
+    /// The lines of a voucher: the ones of a voucher type (one per account its firstline,
+    /// secondline and thirdline name, on the side opposite the stamp, then one per other account
+    /// of the chart on each such line) or the stored ones of a voucher. Always a list of its own,
+    /// which the callers change.
     /// </summary>
     public static class BookingsLoader
     {
@@ -35,18 +36,25 @@ namespace DataAccess.Buchhaltung.Buchen
                 new { Line = AccountLineNumberInVoucher.SecondLine, Accounts = schema.SecondLine },
                 new { Line = AccountLineNumberInVoucher.ThirdLine, Accounts = schema.ThirdLine }
             };
+            List<_account> chart;
+            int yearID = YearsSrv.GetAktiveYear().YearID;
+            using (AlviroDataContext dc = FinanzData.Context())
+            {
+                chart = dc._accounts.Where(a => a.YearID == yearID).ToList().OrderBy(a => a.AccountNum.ToString(), StringComparer.Ordinal).ToList();
+            }
             foreach (var line in lines)
             {
-                foreach (string accountNum in (line.Accounts ?? String.Empty).Split(new[] { ' ', ',', ';' }, StringSplitOptions.RemoveEmptyEntries))
+                List<_account> named = (line.Accounts ?? String.Empty).Split(new[] { ' ', ',', ';' }, StringSplitOptions.RemoveEmptyEntries)
+                    .Select(accountNum => chart.FirstOrDefault(a => a.AccountNum.ToString() == accountNum)).Where(a => a != null).ToList();
+                // A line the type names lists the chart's other accounts after its own ("Alle Konten").
+                foreach (_account account in named.Count == 0 ? named : named.Concat(chart.Except(named)))
                 {
-                    _account account = KontoplanSrv.GetAccountByNum(accountNum);
-                    if (account == null)
-                        continue;
                     BaseBooking booking = Create(bookingType);
                     booking.AccountID = account.AccountID;
                     booking.AccountName = account.AccountName;
                     booking.BelongList = line.Line;
-                    booking.TypeList = account.AccountNum < 1100 ? AccountListType.PrimaryCashFlow : AccountListType.popularAccounts;
+                    booking.TypeList = !named.Contains(account) ? AccountListType.allAccounts
+                                       : account.AccountNum < 1100 ? AccountListType.PrimaryCashFlow : AccountListType.popularAccounts;
                     booking.IsSoll = !schema.IsStampAccountOnSoll;
                     if (!(booking is OhneSteuerBooking) && account.MWSTCodeID != null)
                     {
