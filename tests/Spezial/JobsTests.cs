@@ -199,12 +199,17 @@ namespace Alviro.Tests.Spezial
         [Fact]
         public void F9SwitchesTheLinesToNetAndF7ToAllAccounts()
         {
+            var press = typeof(Alviro.Buchhaltung.Vouchers.BaseVoucherForm).GetMethod("HandlePressedKey", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            Open("abschluss", "Abschreibungen");
+            Assert.Equal(new[] { "Maschinen und Apparate", "Mobiliar und Einrichtungen", "Büromaschinen, Informatik", "Fahrzeuge" }, Lines().Select(b => b.AccountName));
+            press.Invoke(Form, new object[] { Keys.F7 });
+            Assert.Contains(Lines(), b => b.AccountName == "Wertschriften");
+
             Open("ausgaben", "Unterhalt");
             Type("Reparatur");
             Amount(6100, 1000m);
             Assert.Equal(1000m, Voucher.TotalAmount);
             var form = (Alviro.Buchhaltung.Vouchers.BaseVoucherForms.BaseLinesVoucherForm)Form;
-            var press = typeof(Alviro.Buchhaltung.Vouchers.BaseVoucherForm).GetMethod("HandlePressedKey", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
 
             press.Invoke(form, new object[] { Keys.F9 });
             Assert.Equal("Netto", form.bruttoContainer.Current);

@@ -176,11 +176,9 @@ namespace Alviro.Buchhaltung.Vouchers.BaseVoucherForms
         {
             if (voucher.IsBooked)
                 return;
-            voucherGridControl1.FillGridWithBookings(voucher, AccountListType.allAccounts);
             // The important accounts are the type's proposed ones and the lines with an amount.
-            if (accountListContainer.Current == Alviro.Common.Constants.VouchersConstants.Short_list)
-                voucherGridControl1.DataSource = ((List<IBooking>)voucherGridControl1.DataSource)
-                    .Where(b => b.TypeList != AccountListType.allAccounts || b.BookAmount != 0).ToList();
+            voucherGridControl1.FillGridWithBookings(voucher, accountListContainer.Current == Alviro.Common.Constants.VouchersConstants.Short_list
+                ? AccountListType.popularAccounts : AccountListType.allAccounts);
             voucherGridView1.RefreshData();
         }
 

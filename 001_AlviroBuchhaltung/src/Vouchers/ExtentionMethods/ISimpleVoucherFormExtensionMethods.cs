@@ -92,7 +92,9 @@ namespace Alviro.Buchhaltung.Vouchers.ExtentionMethods
                     break;
             }
 
-            grid.DataSource = bookingsForFirstLine;
+            // Under "Wichtige Konten" the lines of the chart's other accounts show only with an amount.
+            grid.DataSource = AccountListType != AccountListType.popularAccounts ? bookingsForFirstLine
+                : bookingsForFirstLine.Where(item => item.TypeList != AccountListType.allAccounts || item.BookAmount != 0.0m).ToList();
         }
 
         /// <summary>
