@@ -317,6 +317,7 @@ namespace Alviro.Tests.Vouchers
             Assert.True(storno.IsStorno);
             Assert.Equal("Storno Beleg 2: Reparatur", storno.Text);
             AssertRows(storno.VoucherID, "H 6100 100.00", "H 11702 8.10", "S 1000 108.10");
+            Assert.Equal("1000", VoucherItemProvider.FindVoucherItemByVoucherNumber(storno.VoucherNum.ToString()).StampAccountNumber);
             Assert.Equal(0m, Saldo("1000"));
             Assert.Equal(0m, Saldo("6100"));
             Assert.Equal(0m, Saldo("11702"));

@@ -50,9 +50,10 @@ namespace DataAccess.Buchhaltung.Buchen
         }
 
         /// <summary>
-        /// Books the counter-voucher (every row on the other side, same date, "Storno" text) and
-        /// marks the voucher reversed; a reversed payment opens its invoices again by what it paid
-        /// on them. The voucher is handed back reloaded; the counter-voucher is returned.
+        /// Books the counter-voucher (every row on the other side, same date, "Storno" text, the
+        /// voucher's Soll and Haben accounts, so it shows its stamp) and marks the voucher
+        /// reversed; a reversed payment opens its invoices again by what it paid on them. The
+        /// voucher is handed back reloaded; the counter-voucher is returned.
         /// </summary>
         public static _Voucher StornoVoucher(ref _Voucher voucher)
         {
@@ -72,8 +73,8 @@ namespace DataAccess.Buchhaltung.Buchen
                 TotalAmount = original.TotalAmount,
                 TotalMWST = original.TotalMWST,
                 AddressID = original.AddressID,
-                AccountSollID = original.AccountHabenID,
-                AccountHabenID = original.AccountSollID,
+                AccountSollID = original.AccountSollID,
+                AccountHabenID = original.AccountHabenID,
                 VatCodeID = original.VatCodeID,
                 VatCodeValueID = original.VatCodeValueID,
                 IsBrutto = original.IsBrutto,
