@@ -228,6 +228,7 @@ namespace Alviro.Tests.Journal
             Assert.Equal("1100 Debitoren", line.SollAccountStr);
             Assert.StartsWith("3000 ", line.HabenAccountStr);
             Assert.Equal(1081m, line.TotalAmount);
+            Assert.Equal("8.1%", line.VatPercentStr);
 
             Click("btnDetailList");
             List<_JournalVoucher> details = Rows().Where(r => r.VoucherID == invoice1).ToList();

@@ -160,6 +160,10 @@ namespace Alviro.Tests.Payments
             Assert.Equal(0m, Saldo(1100));
             Assert.Equal(40m, -Saldo(3900));
             Assert.Empty(Listed);
+
+            // The booked payment is shown again when browsing back.
+            HotKey(Keys.PageDown);
+            Assert.Equal("Zahlung Huber", Voucher.VoucherText);
         }
 
         [Fact]

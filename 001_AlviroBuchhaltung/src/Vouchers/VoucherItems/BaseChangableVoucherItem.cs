@@ -123,7 +123,7 @@ namespace Alviro.Buchhaltung.Vouchers.VoucherItems
 			var voucherTypeBooking = BookingsList[0];
 
 			voucher.IsBrutto = typeof(BruttoBooking).IsInstanceOfType(voucherTypeBooking);
-			voucher.IsWithMwst = typeof(OhneSteuerBooking).IsInstanceOfType(voucherTypeBooking);
+			voucher.IsWithMwst = !typeof(OhneSteuerBooking).IsInstanceOfType(voucherTypeBooking);
 			IsBooked = true;
 
 			return storingStrategy.Store(voucher, StampAccountNumber, TotalAmount, IsStampAccountOnSoll, BookingsList);

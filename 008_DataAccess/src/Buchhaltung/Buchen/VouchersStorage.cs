@@ -61,7 +61,8 @@ namespace DataAccess.Buchhaltung.Buchen
         }
 
         /// <summary>
-        /// Loads the voucher's accounts and VAT code beside its columns.
+        /// Loads the voucher's accounts and VAT code beside its columns (a voucher without a code,
+        /// e.g. a payment, gets the empty code: VatCodeID 0, no rate).
         /// </summary>
         internal static _Voucher Complete(_Voucher voucher)
         {
@@ -69,8 +70,7 @@ namespace DataAccess.Buchhaltung.Buchen
                 return null;
             voucher.SollAccount = KontoplanSrv.GetAccountByID(voucher.AccountSollID);
             voucher.HabenAccount = KontoplanSrv.GetAccountByID(voucher.AccountHabenID);
-            if (voucher.VatCodeID != null)
-                voucher.MWSTCode = MwstCodesSrv.GetAktiveMWSTCode(voucher.VatCodeID.Value, voucher.VatCodeValueID ?? -1);
+            voucher.MWSTCode = MwstCodesSrv.GetAktiveMWSTCode(voucher.VatCodeID ?? 0, voucher.VatCodeValueID ?? -1);
             return voucher;
         }
     }
