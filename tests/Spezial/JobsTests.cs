@@ -319,12 +319,9 @@ namespace Alviro.Tests.Spezial
             var messages = new System.Collections.Generic.List<string>();
             Alviro.Common.Utils.MsgBox.Show = (text, caption, buttons, icon) => { messages.Add(text); return DialogResult.OK; };
 
-            using (var host = new Form())
+            using (var host = new MainWindow())
             {
-                var screen = new spezial { Dock = DockStyle.Fill };
-                host.Controls.Add(screen);
-                host.Show();
-                Application.DoEvents();
+                var screen = host.Open<spezial>("spezial");
 
                 Assert.Contains(messages, m => m.Contains("abgeschlossen"));
                 foreach (string button in new[] { "btnBuchen1", "btnNeuerBeleg", "btnBelegVorlagen", "btnDeleteVoucher", "btnVorlageSpeichern" })

@@ -17,7 +17,7 @@ using Xunit;
 namespace Alviro.Tests.Spezial
 {
     /// <summary>
-    /// The booking screen (spezial) on a new company, in a shown window, driven through its
+    /// The booking screen (spezial) on a new company, opened from the main window, driven through its
     /// shelves, stamps and buttons; the message boxes are caught in Messages and answered Yes.
     /// </summary>
     public abstract class SpezialScreen : IDisposable
@@ -26,7 +26,7 @@ namespace Alviro.Tests.Spezial
         private readonly TempFolder folder = new TempFolder();
         private readonly Func<string, string, MessageBoxButtons, MessageBoxIcon, DialogResult> previousShow = MsgBox.Show;
         protected readonly List<string> Messages = new List<string>();
-        protected readonly Form Host = new Form { Width = 1200, Height = 800 };
+        protected readonly MainWindow Host = new MainWindow();
         protected readonly spezial Screen;
 
         protected SpezialScreen()
@@ -37,10 +37,7 @@ namespace Alviro.Tests.Spezial
             global.CurrentCompany.Load(ConnectionPool.GetConnection(ConnectionNames.Finanz));
             new IoCConfigurator().ConfigureIoC(new IntegrityCenter());
             MsgBox.Show = (text, caption, buttons, icon) => { Messages.Add(text); return DialogResult.Yes; };
-            Screen = new spezial { Dock = DockStyle.Fill };
-            Host.Controls.Add(Screen);
-            Host.Show();
-            Application.DoEvents();
+            Screen = Host.Open<spezial>("spezial");
         }
 
         public void Dispose()
