@@ -35,7 +35,11 @@ namespace Alviro.Tests.HilfeCenter
         {
             Module.OnFormRequest("SupportTicket");
             var list = Find<ListView>(Content, "lvPrevQuestions");
-            WaitFor(() => !Find<PictureBox>(Content, "pbIndicator2").Visible);
+            var indicator = Find<PictureBox>(Content, "pbIndicator2");
+            bool offTheUIThread = false;
+            indicator.VisibleChanged += (s, e) => offTheUIThread |= list.InvokeRequired;
+            WaitFor(() => !indicator.Visible);
+            Assert.False(offTheUIThread);
             return list;
         }
 

@@ -46,6 +46,11 @@ namespace Alviro.HilfeCenter.Controls.SupportTickets {
 		}
 
 		void onPreviousQuestionsLoaded(ServerErrorCodes result, List<question> previousQuestions) {
+			// The service's answer comes on a worker thread.
+			if (InvokeRequired) {
+				BeginInvoke(new Action<ServerErrorCodes, List<question>>(onPreviousQuestionsLoaded), result, previousQuestions);
+				return;
+			}
 			// Each load replaces the cache, and the filter buttons only re-filter it without
 			// calling the server. Before the first load they just clear the list.
 			cache = previousQuestions;

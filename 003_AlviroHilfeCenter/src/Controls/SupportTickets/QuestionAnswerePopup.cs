@@ -30,6 +30,11 @@ namespace Alviro.HilfeCenter.Controls.SupportTickets {
 		}
 
 		void onDetailsLoaded(ServerErrorCodes result, HelpChat chat) {
+			// The service's answer comes on a worker thread.
+			if (InvokeRequired) {
+				BeginInvoke(new Action<ServerErrorCodes, HelpChat>(onDetailsLoaded), result, chat);
+				return;
+			}
 			if (result != ServerErrorCodes.Success) {
 				MsgBox.ErrorBox("Der Server kann nicht erreicht werden.");
 				return;
@@ -54,6 +59,10 @@ namespace Alviro.HilfeCenter.Controls.SupportTickets {
 		}
 
 		void onReplySaved(ServerErrorCodes result) {
+			if (InvokeRequired) {
+				BeginInvoke(new Action<ServerErrorCodes>(onReplySaved), result);
+				return;
+			}
 			btnReply.Enabled = true;
 			if (result != ServerErrorCodes.Success) {
 				MsgBox.ErrorBox("Ihre Antwort konnte nicht gesendet werden.");
