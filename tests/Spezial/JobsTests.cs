@@ -52,6 +52,11 @@ namespace Alviro.Tests.Spezial
             landlord.CompanyName = "Immo AG";
             landlord.Ort = "Bern";
             Assert.True(storage.AddAdress(landlord));
+            Open("ausgaben", "Werbung");
+            Type("Werbung Flyer");
+            Amount(6600, 216.20m);
+            Stamp("kasse");
+            Click(Screen, "btnVorlageSpeichern");
             Open("ausgaben", "Miete");
             Type("Miete Büro");
             Amount(6000, 1800m);
@@ -61,16 +66,18 @@ namespace Alviro.Tests.Spezial
             Assert.Contains("Der Belege wurde als Vorlage gespeichert", Messages);
             Assert.Empty(Vouchers());
 
-            // The list shows the template's text, accounts and address.
-            object[] shown = null;
+            // The list shows the template's text, accounts and address; a template without an address shows none.
+            object[] shown = null, withoutAddress = null;
             WhenOpen<VoucherTemplates>(dialog =>
             {
                 var view = (GridView)Field(dialog, "gridViewVouchers");
                 shown = view.Columns.Where(c => c.Visible).Select(c => view.GetRowCellValue(0, c)).ToArray();
+                withoutAddress = view.Columns.Where(c => c.Visible).Select(c => view.GetRowCellValue(1, c)).ToArray();
                 Click(dialog, "btnSelect");
             });
             Click(Screen, "btnBelegVorlagen");
             Assert.Equal(new object[] { "Miete Büro", 6000, 1020, "Immo AG, Bern" }, shown);
+            Assert.Equal(new object[] { "Werbung Flyer", 6600, 1000, "" }, withoutAddress);
             Assert.Equal("Miete", Form.GetType().Name);
             Assert.Equal("Miete Büro", Voucher.VoucherText);
             Assert.Equal("1020", Voucher.StampAccountNumber);
@@ -78,7 +85,7 @@ namespace Alviro.Tests.Spezial
             Assert.True(Book(), string.Join(" | ", Messages));
             Assert.Equal(-1800m, Saldo(1020));
 
-            WhenOpen<VoucherTemplates>(dialog => { Click(dialog, "btnLoschen"); Click(dialog, "btnClose"); });
+            WhenOpen<VoucherTemplates>(dialog => { Click(dialog, "btnLoschen"); Click(dialog, "btnLoschen"); Click(dialog, "btnClose"); });
             Click(Screen, "btnBelegVorlagen");
             using (var dc = Data())
                 Assert.Empty(dc._vouchers.Where(v => v.IsTemplate).ToList());

@@ -24,8 +24,11 @@ namespace DataAccess.Buchhaltung.Buchen
             {
                 List<_Voucher> templates = dc._vouchers.Where(v => v.IsTemplate && v.IsFreeBooking == isFreeBooking).OrderBy(v => v.Text).ToList()
                                              .Select(v => VouchersStorage.Complete(_Voucher.From(v))).ToList();
-                foreach (_Voucher template in templates.Where(t => t.AddressID != null))
-                    template.CustomerAddressStr = adressDetailsSrv.GetAdressByID(template.AddressID.Value).GetSimpleFormatedAddressString();
+                foreach (_Voucher template in templates)
+                {
+                    _address address = template.AddressID != null ? adressDetailsSrv.GetAdressByID(template.AddressID.Value) : null;
+                    template.CustomerAddressStr = address != null ? address.GetSimpleFormatedAddressString() : string.Empty;
+                }
                 return templates;
             }
         }
