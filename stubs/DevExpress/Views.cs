@@ -684,6 +684,10 @@ namespace DevExpress.XtraGrid.Views.Base
             try
             {
                 attachedTable.RowCount = attachedTable.ColumnCount == 0 ? 0 : rows.Count;
+                // The table keeps its old first row when the rows shrink; when all rows fit, moving to the first row shows them all.
+                int height = attachedTable.ClientSize.Height - (attachedTable.ColumnHeadersVisible ? attachedTable.ColumnHeadersHeight : 0);
+                if (activeEditor == null && attachedTable.DisplayedRowCount(false) < attachedTable.RowCount && attachedTable.Rows.GetRowsHeight(DataGridViewElementStates.Visible) <= height)
+                    attachedTable.CurrentCell = attachedTable[attachedTable.CurrentCell?.ColumnIndex ?? 0, 0];
                 attachedTable.Invalidate();
             }
             finally
