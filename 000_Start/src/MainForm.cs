@@ -46,7 +46,7 @@ namespace Alviro.Start
         }
 
         /// <summary>
-        /// With "Nach Updates suchen beim Start" set, the help centre's update check runs; only new versions are shown.
+        /// With "Beim Start nach Updates suchen" set, the help centre's update check runs; only new versions are shown.
         /// </summary>
         private void MainForm_Shown(object sender, EventArgs e)
         {
