@@ -407,7 +407,7 @@ namespace Alviro.Buchhaltung.Auswertungen
              this.btnLiefRechnungen.Name = "btnLiefRechnungen";
              this.btnLiefRechnungen.Size = new System.Drawing.Size(168, 32);
              this.btnLiefRechnungen.TabIndex = 10;
-             this.btnLiefRechnungen.Tag = "OffeneLieferanten.rdlc";
+             this.btnLiefRechnungen.Tag = "LieferantenRechnungen.rdlc";
              this.btnLiefRechnungen.Text = "L&ieferanten Rechnungen";
              this.btnLiefRechnungen.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
              this.btnLiefRechnungen.UseVisualStyleBackColor = false;
