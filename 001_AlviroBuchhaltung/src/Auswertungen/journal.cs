@@ -363,9 +363,10 @@ namespace Alviro.Buchhaltung.Auswertungen
                     {
                         int rowIndex = 0;
                         DevExpress.XtraGrid.Columns.GridColumn column = columnView.Columns["VoucherID"];
+                        bool found = false;
                         // The search continues past each match, so the focus ends on the last row
-                        // with that VoucherID. If no row matches, the focus does not move and the
-                        // text of the previously focused row is edited.
+                        // with that VoucherID. If no row matches, the focus does not move and no
+                        // text is edited.
                         while (true)
                         {
                             rowIndex = columnView.LocateByValue(rowIndex, column, openVouchersIDs[i]);
@@ -374,8 +375,13 @@ namespace Alviro.Buchhaltung.Auswertungen
                                 break;
                             }
                             gridViewJournal.FocusedRowHandle = rowIndex;
+                            found = true;
                             gridViewJournal.Focus();
                             rowIndex++;
+                        }
+                        if (!found)
+                        {
+                            continue;
                         }
                         _JournalVoucher _v = gridViewJournal.GetFocusedRow() as _JournalVoucher;
                         _v.Text =_v.Text.Replace(textToReplace, "");
@@ -530,6 +536,10 @@ namespace Alviro.Buchhaltung.Auswertungen
             _oldFilterString = gridViewJournal.ActiveFilterString;
             string filter = string.Empty;
             _JournalVoucher jv = gridViewJournal.GetFocusedRow() as _JournalVoucher;
+            if (jv == null)
+            {
+                return;
+            }
             List<int> paymentIDs = VouchersStorage.GetOpenVouchersPaymentIDs(jv.VoucherID);
             // With voucher 5 and payments 8 and 9, the filter becomes "([VoucherID] = 5 or
             // [VoucherID] = 8 or [VoucherID] = 9) and [IsStorno] = false and [IsStorniert] =
@@ -548,6 +558,10 @@ namespace Alviro.Buchhaltung.Auswertungen
             _oldFilterString = gridViewJournal.ActiveFilterString;
             string filter = string.Empty;
             _JournalVoucher jv = gridViewJournal.GetFocusedRow() as _JournalVoucher;
+            if (jv == null)
+            {
+                return;
+            }
             List<int> openVouchersIDs = VouchersStorage.GetOpenVouchersForPayment(jv.VoucherID);
             // This is built the same way as the payment filter, but in the other direction: from a
             // payment to its open vouchers.
