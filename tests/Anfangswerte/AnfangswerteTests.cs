@@ -254,8 +254,16 @@ namespace Alviro.Tests.Anfangswerte
             Assert.Equal(81m, line.TotalMWST);
             Assert.Equal(1081m, Field<amountBox>(kunden, "txtTotalAmount").Amount);
 
-            // Ctrl+K copies the line under the next number; F9 then makes the copy a net amount.
+            // Ctrl+K copies the line under the next number; a deleted line leaves the numbers
+            // consecutive. F9 then makes the copy a net amount.
             Message key = Message.Create(host.Form.Handle, 0x100, (IntPtr)Keys.K, IntPtr.Zero);
+            Call(kunden, "ProcessCmdKey", key, Keys.K | Keys.Control);
+            Call(kunden, "ProcessCmdKey", key, Keys.K | Keys.Control);
+            view.FocusedRowHandle = 1;
+            Click("btnDeleteLine");
+            Assert.Equal(new[] { firstNum, firstNum + 1 }, Lines(kunden).Select(l => l.VoucherNum).ToArray());
+            view.FocusedRowHandle = 1;
+            Click("btnDeleteLine");
             Call(kunden, "ProcessCmdKey", key, Keys.K | Keys.Control);
             InitialVoucherItem copy = Lines(kunden).Last();
             Assert.Equal(2, Lines(kunden).Count);
@@ -324,6 +332,12 @@ namespace Alviro.Tests.Anfangswerte
             Call(liefer, "HandlePressedKey", Keys.F9);
             Assert.Equal("Brutto", line.BruttoType);
             Assert.Equal(40.5m, line.TotalMWST);
+            Click("btnNewLine");
+            Click("btnNewLine");
+            view.FocusedRowHandle = 1;
+            Click("btnDeleteLine");
+            Assert.Equal(new[] { line.VoucherNum, line.VoucherNum + 1 }, Lines(liefer).Select(l => l.VoucherNum).ToArray());
+            Click("btnDeleteLine");
 
             Click("btnBuchen");
             Assert.Empty(messages);

@@ -353,6 +353,8 @@ namespace Alviro.Buchhaltung.Buchen
         /// </summary>
         private void RecalculateVouchersNums()
         {
+            gvKunden.RefreshData();
+            gridKunden.RefreshDataSource();
             startVoucherNum = VouchersStorage.GetNextFreeVoucherNumber() - 1;
             for (int i = 0; i < gvKunden.RowCount; i++)
             {

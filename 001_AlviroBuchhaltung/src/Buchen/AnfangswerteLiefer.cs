@@ -446,6 +446,8 @@ namespace Alviro.Buchhaltung.Buchen
             // Numbering restarts from storage and follows grid row order. Example: next free
             // number 120 and three rows give 120, 121, 122, and the counter ends at 122, so the
             // next new line continues after it.
+            gvLiefenranten.RefreshData();
+            gridLieferanten.RefreshDataSource();
             startVoucherNum = VouchersStorage.GetNextFreeVoucherNumber() - 1;
 
             int counter = gvLiefenranten.RowCount;
