@@ -294,6 +294,11 @@ namespace Alviro.Buchhaltung.Buchen
             if (new_voucher != null)
             {
                 current_voucher_form.UnloadVoucher(null);
+                var oldVoucherControl = current_voucher_form as UserControl;
+                if (oldVoucherControl != null)
+                {
+                    oldVoucherControl.Dispose();
+                }
                 recentOutgoingVouchersDataCollector.Clear();
                 LoadVoucherForm(new_voucher.voucherTypeSchema.Ref, new_voucher);
                 ShowCurrentVoucherForm();
