@@ -59,12 +59,12 @@ namespace Alviro.Buchhaltung.Controls
       if (IsPinned)
       {
         ResetPin();
-        this.OnUnPinned();
+        this.OnUnPinned?.Invoke();
       }
       else
       {
         SetPinned();
-        this.OnPinned();
+        this.OnPinned?.Invoke();
       }
     }
 
