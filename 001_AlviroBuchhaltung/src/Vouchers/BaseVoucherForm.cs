@@ -177,7 +177,7 @@ namespace Alviro.Buchhaltung.Vouchers
                 {
                     shit = stampNumber + " 0" + voucherToFindById.ToString();
                 }
-                if (voucherToFindById<100 && voucherToFindById>99)
+                if (voucherToFindById<1000 && voucherToFindById>99)
                 {
                     shit = stampNumber + " " + voucherToFindById.ToString();
                 }
