@@ -103,7 +103,7 @@ namespace Alviro.Buchhaltung.Vouchers.Classes
                 Binding bindedData = ctrl.DataBindings[0];
                 ctrl.DataBindings.Remove(bindedData);
                 replacingLabel.DataBindings.Add(new Binding("Text",
-                                        bindedData.DataSource, bindedData.BindingMemberInfo.BindingField));
+                                        bindedData.DataSource, bindedData.BindingMemberInfo.BindingMember));
                 // Bound values arrive as text, so dates are shortened on every change.
                 replacingLabel.TextChanged += new EventHandler(lb_TextChanged);
             }
