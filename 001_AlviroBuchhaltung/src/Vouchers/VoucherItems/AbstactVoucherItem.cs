@@ -109,7 +109,7 @@ namespace Alviro.Buchhaltung.Vouchers.VoucherItems {
       set {
         if (_StampAccount != value) {
           _StampAccount = value;
-          SendPropertyChanged("StampAccount");
+          SendPropertyChanged("StampAccountNumber");
         }
       }
     }
