@@ -39,7 +39,7 @@ namespace Alviro.Buchhaltung.Vouchers.VoucherItems
             }
 
             // Entfernt alle Bookings mit Betrag <0,0009
-            _BookingsList.RemoveAll(item => item.BookAmount < 0.0009M   );
+            _BookingsList.RemoveAll(item => System.Math.Abs(item.BookAmount) < 0.0009M   );
             return true;
         }
 
