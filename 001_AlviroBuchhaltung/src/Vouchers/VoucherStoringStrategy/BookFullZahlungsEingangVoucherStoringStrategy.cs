@@ -611,7 +611,7 @@ namespace Alviro.Buchhaltung.Vouchers.VoucherStoringStrategy
             voucher.IsFreeBooking = false;
             voucher.IsInitial = false;
             voucher.IsTemplate = false;
-            voucher.TotalAmount = _voucher.TotalAmount;
+            voucher.TotalAmount = totalAmount;
             // The payment voucher is stored as already closed with nothing open.
             voucher.IsClosed = true;
             voucher.OpenAmount = Decimal.Zero;
