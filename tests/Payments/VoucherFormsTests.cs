@@ -190,6 +190,7 @@ namespace Alviro.Tests.Payments
             Assert.Equal("4905", Voucher.StampAccountNumber);
             Assert.True(Book(), string.Join(" | ", Messages));
             Assert.True(Invoice("Rechnung Lieferant").IsClosed);
+            Assert.Equal(0m, Invoice("Verlust").OpenAmount);
             Assert.Equal(0m, Saldo(2000));
             Assert.NotEqual(0m, Saldo(4905));
         }

@@ -174,8 +174,8 @@ namespace Alviro.Buchhaltung.Vouchers.VoucherStoringStrategy
             voucher.IsClosed = true;
             voucher.VatCodeID = bookAccount.MWSTCodeID;
             voucher.VatCodeValueID = vatcodevalueid;
-            // Closed write-off vouchers are stored with a fixed open amount of 0.1, not zero.
-            voucher.OpenAmount = 0.1m;
+            // Closed write-off vouchers have no open amount left.
+            voucher.OpenAmount = 0m;
 
             return voucher;
         }

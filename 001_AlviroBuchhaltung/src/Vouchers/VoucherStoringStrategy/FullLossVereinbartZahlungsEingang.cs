@@ -163,8 +163,8 @@ namespace Alviro.Buchhaltung.Vouchers.VoucherStoringStrategy
             voucher.IsTemplate = false;
             voucher.TotalAmount = _voucher.TotalAmount;
             voucher.IsClosed = true;
-            // Closed write-off vouchers keep a fixed open amount of 0.1 rather than zero.
-            voucher.OpenAmount = 0.1m;
+            // Closed write-off vouchers have no open amount left.
+            voucher.OpenAmount = 0m;
             voucher.VatCodeID = stampAccount.MWSTCodeID;
             voucher.VatCodeValueID = vatcodevalueid;
 
