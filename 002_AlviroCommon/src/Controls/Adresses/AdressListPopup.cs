@@ -228,10 +228,10 @@ namespace Alviro.Common.Controls.Adresses
 
         private void gridViewAdresses_DoubleClick(object sender, EventArgs e)
         {
-            // Unlike the select button, a double-click always returns OK, even if the focused row
-            // is null.
+            // Like the select button, a double-click returns OK only when a row is focused;
+            // otherwise it returns Cancel with a null address.
             CurrentAddress = (IAdress) gridViewAdresses.GetFocusedRow();
-            DialogResult = DialogResult.OK;
+            DialogResult = CurrentAddress != null ? DialogResult.OK : DialogResult.Cancel;
             Close();
         }
 
