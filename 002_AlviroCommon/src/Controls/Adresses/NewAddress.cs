@@ -36,9 +36,12 @@ namespace Alviro.Common.Controls.Adresses
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            // A failed save still closes the dialog with OK after the error box.
+            // A failed save keeps the dialog open after the error box.
             if (!this.storage.AddAdress(this.address))
+            {
                 MsgBox.ErrorBox("Unbekannter Fehler");
+                return;
+            }
 
             DialogResult = DialogResult.OK;
             Close();
