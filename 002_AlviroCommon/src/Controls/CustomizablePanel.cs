@@ -329,7 +329,7 @@ namespace Alviro.Common.Controls
                 cornersRadius.Bottom = 0;
                 cornersRadius.Top = 0;
             }
-            if (cornersRadius.Left == ZeroHeight)
+            if (BorderHeight.Left == ZeroHeight)
             {
                 cornersRadius.Left = 0;
                 cornersRadius.Top = 0;
@@ -559,7 +559,7 @@ namespace Alviro.Common.Controls
                 // Called here so the tab's segments join the end of the top-right arc.
                 int capHeight = AddCaptionTab(g, path);
                 int rx = topRightX - Padding.Right - BorderHeight.Right;
-                int ry = Padding.Top + CornersRadius.Right + capHeight + captionVerticalPadding;              
+                int ry = Padding.Top + CornersRadius.Right + capHeight;              
                 int rxt = rx;
                 int ryt = Padding.Top + heightNetto - CornersRadius.Bottom;
                 path.AddLine(rx,
@@ -682,11 +682,13 @@ namespace Alviro.Common.Controls
         }
 
         /// <summary>
-        /// A size change invalidates the cached path, but the brush is kept.
+        /// A size change invalidates the cached path and the cached brush.
         /// </summary>
         protected override void OnResize(EventArgs eventargs)
         {
+            ResetBgBrush();
             Redraw();
+            base.OnResize(eventargs);
         }
 
         #region IDisposable
