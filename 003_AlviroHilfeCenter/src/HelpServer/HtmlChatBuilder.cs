@@ -1,3 +1,4 @@
+using System.Net;
 using System.Text;
 
 namespace Alviro.HilfeCenter.HelpServer
@@ -98,16 +99,16 @@ body{
             switch ((ReplicaAutor)chatReplica.author)
             {
                 case ReplicaAutor.CUSTOMER:
-                    replica = string.Format(CustomerReplicaTemplate, Utils.ConvertDate(chatReplica.date), chatReplica.body);
+                    replica = string.Format(CustomerReplicaTemplate, Utils.ConvertDate(chatReplica.date), WebUtility.HtmlEncode(chatReplica.body));
                     break;
                 case ReplicaAutor.SUPPORT:
                 default:
-                    replica = string.Format(SupportReplicaTemplate, Utils.ConvertDate(chatReplica.date), chatReplica.body);
+                    replica = string.Format(SupportReplicaTemplate, Utils.ConvertDate(chatReplica.date), WebUtility.HtmlEncode(chatReplica.body));
                     break;
             }
             if (string.IsNullOrEmpty(ChatSubject))
             {
-                ChatSubject = string.Format(ChatSubjectTemplate, chatReplica.subject);
+                ChatSubject = string.Format(ChatSubjectTemplate, WebUtility.HtmlEncode(chatReplica.subject));
             }
             htmlChat.Append(replica);
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Net;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Alviro.Common.Utils;
@@ -43,10 +44,11 @@ namespace Alviro.HilfeCenter.Controls.SupportTickets {
 			foreach (var replica in chat.chat) {
 				builder.AddReplica(replica);
 			}
-			// The page is shown as text: its paragraphs become lines, its own markup is dropped.
+			// The page is shown as text: its paragraphs become lines, its own markup is dropped
+			// and the encoded characters are shown as they were written.
 			string text = Regex.Replace(builder.BuildHtmlChat(), "<style>.*?</style>", "", RegexOptions.Singleline);
 			text = Regex.Replace(text, "</div>|</p>", "\n");
-			rtbChat.Text = Regex.Replace(text, @"<(/?(html|head|body|div|p)\b|meta\b|!DOCTYPE)[^>]*>", "").Trim();
+			rtbChat.Text = WebUtility.HtmlDecode(Regex.Replace(text, @"<(/?(html|head|body|div|p)\b|meta\b|!DOCTYPE)[^>]*>", "")).Trim();
 		}
 
 		private void btnReply_Click(object sender, EventArgs e) {
