@@ -420,6 +420,7 @@ namespace MWSTForms
             //200
             //205
             //220
+            //221
             //225
             //230
             //235
@@ -427,6 +428,7 @@ namespace MWSTForms
             FillKontrollisteTurnover(200, periodDates.dateFrom, periodDates.dateTo, ref list);
             FillKontrollisteTurnover(205, periodDates.dateFrom, periodDates.dateTo, ref list);
             FillKontrollisteTurnover(220, periodDates.dateFrom, periodDates.dateTo, ref list);
+            FillKontrollisteTurnover(221, periodDates.dateFrom, periodDates.dateTo, ref list);
             FillKontrollisteTurnover(225, periodDates.dateFrom, periodDates.dateTo, ref list);
             FillKontrollisteTurnover(230, periodDates.dateFrom, periodDates.dateTo, ref list);
             FillKontrollisteTurnover(235, periodDates.dateFrom, periodDates.dateTo, ref list);
