@@ -334,7 +334,7 @@ namespace MWSTForms
             FillKontrollisteTurnover(331, periodDates.dateFrom, periodDates.dateTo, Satz331, ref dataList);
             FillKontrollisteTurnover(320, periodDates.dateFrom, periodDates.dateTo, Satz320, ref dataList);
             FillKontrollisteTurnover(330, periodDates.dateFrom, periodDates.dateTo, Satz330, ref dataList);
-            FillKontrollisteTurnover(381, periodDates.dateFrom, periodDates.dateTo, Satz321, ref dataList);
+            FillKontrollisteTurnover(381, periodDates.dateFrom, periodDates.dateTo, 100f, ref dataList);
             FillKontrollisteTurnover(380, periodDates.dateFrom, periodDates.dateTo, Satz320, ref dataList);
 
             FillMwstKontrolliste(470, periodDates.dateFrom, periodDates.dateTo, ref dataList);
@@ -1058,7 +1058,8 @@ namespace MWSTForms
         /// </summary>
         public void Dispose()
         {
-            db.Dispose();
+            if (db != null)
+                db.Dispose();
         }
 
         #endregion

@@ -521,11 +521,12 @@ namespace MWSTForms
 
         #endregion
         /// <summary>
-        /// The context exists only after LoadData has run.
+        /// The context exists only after LoadData has run; without it there is nothing to release.
         /// </summary>
         public void Dispose()
         {
-            db.Dispose();
+            if (db != null)
+                db.Dispose();
         }
         #region properties
         /// <summary>
