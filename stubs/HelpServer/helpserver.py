@@ -1,5 +1,5 @@
 #!/usr/bin/env python3
-"""Stand-in for the maker's help-desk, registration and update web services (help centre, 003).
+"""Stand-in for the maker's help-desk, registration and update web services (help centre, Alviro.HilfeCenter).
 
 A small local server on 127.0.0.1 that answers what the help centre's clients send:
   POST /service.php?class=questionservice   GetPreviousQuestions, GetHelpDialogue, AskQuestion, AddReplica
