@@ -163,7 +163,7 @@ namespace InstallVersion
                 Console.WriteLine("Can not load assembly to change a voucher date.");
             }
         }
-        #region 18.1.8: Database Change Management 5.0.102
+        #region Database Change Management 5.0.102
 
         /// <summary>
         /// Brings the company database schema up to date. It runs first in Main because the data
@@ -176,7 +176,7 @@ namespace InstallVersion
         }
 
         #endregion
-        #region Change Task_18_1_9 - AppData database backward compatibility
+        #region AppData database backward compatibility
 
         /// <summary>
         /// No try/catch here, so an exception from this check ends the program before connections
@@ -189,7 +189,7 @@ namespace InstallVersion
 
         #endregion
 
-        #region Change Task_19_3_19 - Perfomance  
+        #region Performance
 
         /// <summary>
         /// Creates the composite index "Indexes" on four tables if it is missing. Each table sits
@@ -248,7 +248,7 @@ namespace InstallVersion
         }
         #endregion
 
-        #region Task_21.2.18_2017 - Anpassungen für SaldoSatz 2018
+        #region Anpassungen für SaldoSatz 2018
 
         /// <summary>
         /// Only applies to companies with the Saldo tax type. It reads global.CurrentCompany, so it
