@@ -255,10 +255,10 @@ namespace Alviro.Buchhaltung.Auswertungen
                     }
                     else
                     {
-                        IVoucherItem _v1 = VoucherItemProvider.FindVoucherItemByVoucherNumber(_v.VoucherNum.ToString());
+                        IVoucherItem voucherItem = VoucherItemProvider.FindVoucherItemByVoucherNumber(_v.VoucherNum.ToString());
                         Buchen.spezial spez = new Buchen.spezial();
                         ContentToHolderLoader.ActivateView(spez);
-                        spez.ShowVoucher(_v1);
+                        spez.ShowVoucher(voucherItem);
                     }
                 }
                 else

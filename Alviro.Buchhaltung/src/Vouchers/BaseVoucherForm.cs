@@ -169,26 +169,26 @@ namespace Alviro.Buchhaltung.Vouchers
                     if (voucher.StampCode == StampCodes.Steueramt)
                         stampNumber = "2000";
                 }
-                var shit = voucherToFindById.ToString();
+                var voucherNumberToFind = voucherToFindById.ToString();
                 // Payment numbers below 100 are looked up as stamp number, a space, a zero and the
                 // number. For example, stamp "1100" with payment 7 gives "1100 07", and with
                 // payment 42 gives "1100 042".
                 if (voucherToFindById < 10 || (voucherToFindById < 100 && voucherToFindById>9))
                 {
-                    shit = stampNumber + " 0" + voucherToFindById.ToString();
+                    voucherNumberToFind = stampNumber + " 0" + voucherToFindById.ToString();
                 }
                 if (voucherToFindById<1000 && voucherToFindById>99)
                 {
-                    shit = stampNumber + " " + voucherToFindById.ToString();
+                    voucherNumberToFind = stampNumber + " " + voucherToFindById.ToString();
                 }
                 // Types other than ER and AR get a "W" suffix when the composed number contains
                 // any of the listed letters.
-                if (shit.Any(x=>chars.Contains(x)) && (voucher.voucherTypeSchema.Ref != "ER" && voucher.voucherTypeSchema.Ref != "AR"))
+                if (voucherNumberToFind.Any(x=>chars.Contains(x)) && (voucher.voucherTypeSchema.Ref != "ER" && voucher.voucherTypeSchema.Ref != "AR"))
                 {
-                    shit += "W";
+                    voucherNumberToFind += "W";
                 }
                 // FindVoucher unloads this form's hotkeys and listener before searching.
-                var voucherToGet = FindVoucher(shit);
+                var voucherToGet = FindVoucher(voucherNumberToFind);
                 // ER and AR vouchers get a second lookup with the bare payment number when the
                 // composed number finds nothing.
                 if (voucherToGet == null && (voucher.voucherTypeSchema.Ref == "ER" || voucher.voucherTypeSchema.Ref == "AR"))
