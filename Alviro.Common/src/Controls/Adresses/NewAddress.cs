@@ -24,8 +24,8 @@ namespace Alviro.Common.Controls.Adresses
         {
             // Each control's Tag names the record property its Text is bound to; renaming a Tag
             // breaks that field's binding.
-            DataToControlBinder.BindFields("Text",this.address, "Tag", (Control)this.txtFirmaName, (Control)this.txtAnrede, (Control)this.txtLand, (Control)this.txtName, (Control)this.txtNum, (Control)this.txtOrt, (Control)this.txtOrtPost, (Control)this.txtPLZ, (Control)this.txtPLZPost, (Control)this.txtPostfach, (Control)this.txtStreet, (Control)this.txtVorname);
-            DataToControlBinder.BindFields("Checked", (object)this.address, "Tag", (Control)this.rdFirma, (Control)this.chbCustomer, (Control)this.chbEmployee, (Control)this.chbSupplier, (Control)this.chbPostfach);
+            DataToControlBinder.BindFields("Text",this.address, "Tag", this.txtFirmaName, this.txtAnrede, this.txtLand, this.txtName, this.txtNum, this.txtOrt, this.txtOrtPost, this.txtPLZ, this.txtPLZPost, this.txtPostfach, this.txtStreet, this.txtVorname);
+            DataToControlBinder.BindFields("Checked", this.address, "Tag", this.rdFirma, this.chbCustomer, this.chbEmployee, this.chbSupplier, this.chbPostfach);
         }
 
         private void rdFirma_CheckedChanged(object sender, EventArgs e)
