@@ -62,9 +62,8 @@ namespace MWSTForms
         /// <returns>The decimal value of the formatted string.</returns>
         public static decimal StrFormatToDecimal(string _amount)
         {
-            // These parse methods use the stored field directly. Until nfi has been read once,
-            // that field is null, and parsing falls back to the current culture.
-            return decimal.Parse(_amount, _nfi);
+            // These parse methods read nfi, so they always parse with the de-CH settings above.
+            return decimal.Parse(_amount, nfi);
         }
 
 
@@ -75,7 +74,7 @@ namespace MWSTForms
         /// <returns>The double value of the formatted string.</returns>
         public static double StrFormatToDouble(string _amount)
         {
-            return double.Parse(_amount, _nfi);
+            return double.Parse(_amount, nfi);
         }
 
 
@@ -86,7 +85,7 @@ namespace MWSTForms
         /// <returns>The integer value of the formatted string.</returns>
         public static int StrFormatToInt(string _amount)
         {
-            return int.Parse(_amount, _nfi);
+            return int.Parse(_amount, nfi);
         }
 
 
@@ -106,9 +105,8 @@ namespace MWSTForms
         /// </summary>
         public static string DecimalToString(decimal _amount)
         {
-            // Uses whatever is stored in the field. Unlike CurFormatToString, it does not refresh
-            // it first.
-            return _amount.ToString("N", _nfi);
+            // Reads nfi, so it formats with the de-CH settings, as CurFormatToString does.
+            return _amount.ToString("N", nfi);
         }
 
         #endregion
