@@ -88,7 +88,7 @@ namespace Alviro.HilfeCenter.HelpServer.Services
             var webClient = new WebClient();
             webClient.DownloadFileCompleted += new AsyncCompletedEventHandler(webClient_DownloadFileCompleted);
 
-            webClient.DownloadFileAsync(new Uri("http://updates.example/getupdate.php?m=" + moduleID), tempFilename);
+            webClient.DownloadFileAsync(new Uri("https://updates.example/getupdate.php?m=" + moduleID), tempFilename);
         }
 
         private void webClient_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
